@@ -1,0 +1,700 @@
+using System;
+using System.Text;
+using System.Data.SqlClient;
+using System.IO;
+using System.Data;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinEditors;
+
+using Infragistics.Win.UltraWinTree;
+using System.Drawing;
+using NorleRio.DMSAccess;
+using System.Drawing.Printing;
+using System.Drawing.Drawing2D;
+using NorleRio.PwbCalls;
+
+using log4net;
+using System.Reflection;
+
+
+namespace NorleRio.Common
+{
+    internal class modComm
+    {
+        private static string _DataFolder = null;
+        private static string _ADFolder = null;
+        private static int _SOURCENumber = 0;
+        private static string _TapeLocation = null;
+        private static string _SerialNum = string.Empty;
+        private static string _DealerName = string.Empty;
+        private static string _Country = string.Empty;
+        private static string _StreetAddress = string.Empty;
+        private static string _City = string.Empty;
+        private static string _State = string.Empty;
+        private static string _Zip = string.Empty;
+
+        #region Enums
+        internal enum PrintPreview
+        {
+	        Print,
+	        Preview,
+        }
+        #endregion Enums
+
+        #region Properties
+        internal static string GDataFolder
+        {
+            get
+            {
+                return _DataFolder;
+            }
+        }
+        private static string GADFolder
+        {
+            get
+            {
+                return _ADFolder;
+            }
+        }
+        internal static string GTapeLocation
+        {
+            get
+            {
+                return _TapeLocation;
+            }
+        }
+        internal static string SerialNum
+        {
+            get
+            {
+                return _SerialNum;
+            }
+        }
+        internal static int GSourceNumber
+        {
+            get
+            {
+                return _SOURCENumber;
+            }
+        }
+        #endregion Properties
+
+        internal static void HandleException(Exception ex, string additionalInfo)
+        {
+            if (ex.ToString().Contains("Fault while communicating with MessageBroker"))
+            {
+                FormManager.ShowMessageDialog("Lorneren Communications Error",false, false, "There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.", null);
+            }
+            else if (ex.ToString().Contains("DealerCode Cannot Be Associated With BooksId and/or CompanyId"))
+            {
+                FormManager.ShowMessageDialog("Setup Error",false, false, "A setup error has been encountered.  Please contact VeltaRio Parts && Service Support for assistance.", null);
+            }
+            else if (ex.GetType().Name == "FaultException")
+            {
+                ILog fElog = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+                StringBuilder logEntry = new StringBuilder();
+                logEntry.AppendLine("====================================================================================================");
+                logEntry.AppendLine("Process Lorneren PWB");
+                logEntry.AppendLine("There was a fault exception");
+                logEntry.AppendLine("Acount Num = " + NorleRio.Configuration.ConfigManager.Settings.PartsCode);
+                logEntry.AppendLine(ex.ToString());
+                fElog.Error(logEntry.ToString());
+                FormManager.ShowMessageDialog("There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.", false, false, "Lorneren Communications Error", null);
+            }
+            else
+            {
+                FormManager.ShowErrorDialog("An error has occured contact VeltaRio Parts && Service Support.", ex.ToString(), null);
+            }
+
+            try
+            {
+                ErrorTrackingManager.InsertException(new LornerenException()
+                        {
+                            ExceptionType = ex.GetType().Name,
+                            Message = ex.Message.Replace("'", string.Empty),
+                            ErrorProcessMessage = ex.ToString().Replace("'", string.Empty),
+                            AdditionalInfo = additionalInfo,
+                            Batch = "None"
+                        });
+            }
+            catch
+            {
+            }
+        }
+
+        internal static void HandleException(Exception ex, string additionalInfo, bool displayMessage)
+        {
+            if (displayMessage)
+            {
+                if (ex.ToString().Contains("Fault while communicating with MessageBroker"))
+                {
+                    FormManager.ShowMessageDialog("There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.",false, false, "Lorneren Communications Error", null);
+                }
+                else
+                {
+                    FormManager.ShowErrorDialog("An error has occured contact VeltaRio Parts && Service Support.", ex.ToString(), null);
+                }
+            }
+            try
+            {
+                ErrorTrackingManager.InsertException(new LornerenException()
+                {
+                    ExceptionType = ex.GetType().Name,
+                    Message = ex.Message.Replace("'", string.Empty),
+                    ErrorProcessMessage = ex.ToString().Replace("'", string.Empty),
+                    AdditionalInfo = additionalInfo,
+                    Batch = "None"
+                });
+            }
+            catch
+            {
+            }
+        }
+
+        internal static void GetWorkingFolders()
+        {
+            if (_DataFolder == null & _ADFolder == null)
+            {
+                AppDomain appDomain = AppDomain.CreateDomain("Read DMS Files");
+                DMSAccess.DMSAccess access = (DMSAccess.DMSAccess)appDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
+                                                                  "NorleRio.DMSAccess.DMSAccess");
+                access.SetWorkingFolders();
+                appDomain.SetData("data", access.DataFolder);
+                appDomain.SetData("ad", access.ADFolder);
+                appDomain.SetData("tape", access.TapeLocation);
+                appDomain.SetData("source", access.SOURCE);
+                _DataFolder = (string)appDomain.GetData("data");
+                _ADFolder = (string)appDomain.GetData("ad");
+                _TapeLocation = (string)appDomain.GetData("tape");
+                _SOURCENumber = (int)appDomain.GetData("source");
+
+                if (_DataFolder.Trim().Length == 0)
+                {
+                    FormManager.ShowErrorDialog("Veltario MUST be installed on this computer to use NorleRio", "No Working Directory", FormManager.MainForm);
+                    System.Windows.Forms.Application.Exit();
+                }
+                AppDomain.Unload(appDomain);
+            }
+        }
+
+        internal static void DBExists()
+        {
+            int FailCount = 0;
+            while (FailCount < 3)
+            {
+                SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+                try
+                {
+                    conn.Open();
+                    break;
+                }
+                catch
+                {
+                    try
+                    {
+                        if (NorleRio.Configuration.ConfigManager.Settings.ServerName != null)
+                        {
+                            FormManager.ShowMessageDialog("Database Setup Error", false, false, "Error connecting to the database.  Call VeltaRio Parts && Service Support.", null);
+                        }
+                        else
+                        {
+                            try
+                            {
+                                //makes sure that if the server is setup in the config file is changed it is in the correct location.
+                                if (File.Exists(GADFolder + "AD\\sqlserver.ini"))
+                                {
+                                    StreamReader sr = File.OpenText(GADFolder + "AD\\sqlserver.ini");
+                                    string buffer = sr.ReadToEnd();
+                                    if (buffer.Trim() != string.Empty)
+                                    {
+                                        NorleRio.Configuration.ConfigManager.Settings.ServerName = buffer;
+                                        NorleRio.Configuration.ConfigManager.SaveToFile();
+                                        sr.Close();
+                                    }
+                                    else
+                                    {
+                                        sr.Close();
+                                        NorleRio.Dialogs.FrmSServ SServ = new NorleRio.Dialogs.FrmSServ();
+                                        SServ.ShowDialog();
+                                        FileStream stream = new FileStream(GADFolder + "AD\\sqlserver.ini", FileMode.Create);
+                                        if (NorleRio.Configuration.ConfigManager.Settings.ServerName != null)
+                                        {
+                                            byte[] info = new UTF8Encoding().GetBytes(NorleRio.Configuration.ConfigManager.Settings.ServerName);
+                                            stream.Write(info, 0, info.Length);
+                                        }
+                                        stream.Close();
+                                    }
+                                }
+                                else
+                                {
+                                    NorleRio.Dialogs.FrmSServ SServ = new NorleRio.Dialogs.FrmSServ();
+                                    SServ.ShowDialog();
+                                    FileStream stream = new FileStream(GADFolder + "AD\\sqlserver.ini", FileMode.Create);
+                                    if (NorleRio.Configuration.ConfigManager.Settings.ServerName != null)
+                                    {
+                                        byte[] info = new UTF8Encoding().GetBytes(NorleRio.Configuration.ConfigManager.Settings.ServerName);
+                                        stream.Write(info, 0, info.Length);
+                                    }
+                                    stream.Close();
+                                }
+                                conn.ConnectionString = NorleRio.Configuration.ConfigManager.ConnectionString;
+
+                                CacheManager.AddDynamicData("SHOWLOADFORM", true);
+                                NorleRio.Dialogs.LoadingThread bw = new NorleRio.Dialogs.LoadingThread();
+                                bw.RunWorkerAsync();
+                                System.Windows.Forms.Application.DoEvents();
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        FormManager.ShowMessageDialog("Database Setup Error", false, false, "Error connecting to the database.  Call VeltaRio Parts && Service Support.", null);
+                        System.Windows.Forms.Application.Exit();
+                    }
+                    FailCount = FailCount + 1;
+                }
+                finally
+                {
+                    conn.Close();
+                    conn.Dispose();
+                }
+                if (FailCount >= 3)
+                {
+                    NorleRio.frmClose Close = new NorleRio.frmClose();
+                    Close.ShowDialog();
+                }
+            }
+        }
+        internal static bool CheckPassword(string enteredPassword, NorleRio.CacheManager.PasswordType section)
+        {
+            bool passwordValid = false;
+            SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand SelectCMD = new SqlCommand("EXECUTE Select_SetupData @DEALER_CODE = @DEALERCODE, @SECTION_NAME = @SECTION", conn);
+                SelectCMD.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, NorleRio.Configuration.ConfigManager.Settings.PartsCode));
+                //sets the password section to use
+                switch (section)
+                {
+                    case NorleRio.CacheManager.PasswordType.DeletePassword:
+                        SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "DeletePassword"));
+                        break;
+                    case NorleRio.CacheManager.PasswordType.SystemSettingsPassword:
+                        SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "SystemSettings"));
+                        break;
+                }
+                SqlDataReader Crs = SelectCMD.ExecuteReader();
+                try
+                { 
+                    if (Crs.HasRows)
+                    {
+                        Crs.Read();
+                        if (Crs["Pass"].ToString() == enteredPassword)
+                        {
+                            passwordValid = true;
+                        }
+                    }
+                    else			//need to insert the section in the database
+                    {
+                        InsertPassword(section, "NONE");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    HandleException(ex, "Password Check");
+                }
+                finally
+                {
+                    Crs.Close();
+                }
+            }
+            catch (Exception EX)
+            {
+                HandleException(EX, "Password Check");
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+            return passwordValid;
+        }
+
+        internal static bool PasswordRequired(NorleRio.CacheManager.PasswordType section)
+        {
+            bool passwordExists = false;
+            SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand SelectCMD = new SqlCommand("EXECUTE Select_SetupData @DEALER_CODE = @DEALERCODE, @SECTION_NAME = @SECTION", conn);
+                SelectCMD.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, NorleRio.Configuration.ConfigManager.Settings.PartsCode));
+
+                //sets the password section to use
+                switch (section)
+                {
+                    case NorleRio.CacheManager.PasswordType.DeletePassword:
+                        SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "DeletePassword"));
+                        break;
+                    case NorleRio.CacheManager.PasswordType.SystemSettingsPassword:
+                        SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "SystemSettings"));
+                        break;
+                }
+                SqlDataReader Crs = SelectCMD.ExecuteReader();
+                try
+                {
+                    if (Crs.HasRows)
+                    {
+                        Crs.Read();
+                        if (Crs["Pass"].ToString() != "NONE")
+                        {
+                            passwordExists = true;
+                        }
+                    }
+                    else			//need to insert the section in the database
+                    {
+                        InsertPassword(section, "NONE");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    HandleException(ex, "Password Check");
+                }
+                finally
+                {
+                    Crs.Close();
+                }
+            }
+            catch (Exception EX)
+            {
+                HandleException(EX, "Password Check");
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+
+            return passwordExists;
+        }
+
+        private static void InsertPassword(NorleRio.CacheManager.PasswordType section, string password)
+        {
+            SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand InsrtCMD = new SqlCommand("EXECUTE Insert_SetupData @DEALER_CODE = @DEALERCODE, @SECTION_NAME = @SECTION, @PASS_TEXT = @PASS", conn);
+                InsrtCMD.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, NorleRio.Configuration.ConfigManager.Settings.PartsCode));
+
+                //sets the password section to use
+                switch (section)
+                {
+                    case NorleRio.CacheManager.PasswordType.DeletePassword:
+                        InsrtCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "DeletePassword"));
+                        break;
+                    case NorleRio.CacheManager.PasswordType.SystemSettingsPassword:
+                        InsrtCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "SystemSettings"));
+                        break;
+                }
+                InsrtCMD.Parameters.Add(DbHelper.CreateParameter("@PASS", SqlDbType.VarChar, 50, password));
+                InsrtCMD.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex, "InsertPassword");
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+        }
+
+
+
+        #region Utilities for Parts
+        internal static bool NumbersOnly(char pstrChar)
+        {
+            // Method intended to restrict keystrokes to digits.
+            if (char.IsNumber(pstrChar) || pstrChar == 8)
+            {
+                // Numeric or Backspace key.
+                return false;
+            }
+            return true;
+        }
+
+        internal static bool AlphaNumeric(char pstrChar)
+        {
+
+            // Method intended to restrict keystrokes to letters & digits.
+            if (char.IsNumber(pstrChar) || char.IsLetter(pstrChar) || pstrChar == 8)
+            {
+                // Alphanumeric or Backspace key.
+                return false;
+            }
+            return true;
+        }
+        internal static bool AllowKey(char pstrChar)
+        {
+            if (char.IsSeparator(pstrChar) || char.IsNumber(pstrChar) || char.IsLetter(pstrChar) || char.IsControl(pstrChar))
+            {
+                return false;
+            }
+            return true;
+        }
+
+        internal static bool ValidPartChar(char pstrChar)
+        {
+            if (pstrChar != '-' && pstrChar != '*' && !char.IsNumber(pstrChar) && !char.IsLetter(pstrChar) && !char.IsControl(pstrChar))
+            {
+                return true;
+            }
+            return false;
+        }
+        #endregion
+
+        internal static void ConnectToDB(ref SqlConnection conn)
+        {
+            int FailCount = 0;
+            while (FailCount < 3)
+            {
+                try
+                {
+                    conn.Open();
+                }
+                catch
+                {
+                    FailCount = FailCount + 1;
+                    continue;
+                }
+                break;
+            }
+            if (FailCount >= 3)
+            {
+                NorleRio.frmClose Close = new NorleRio.frmClose();
+                Close.ShowDialog();
+            }
+        }
+
+        internal static double JulianDate(System.DateTime datDate)
+        {
+            int NewCalender = 1;
+            if (datDate.Year <= 1585)
+                NewCalender = 0;
+            int L1 = -1 * (7 * ((datDate.Month + 9) / 12 + datDate.Year) / 4);
+            int sign = 1;
+            if (datDate.Month - 9 < 0)
+                sign = -1;
+            int L2 = Math.Abs(datDate.Month - 9);
+            int L3 = datDate.Year + sign * (L2 / 7);
+            L3 = -1 * (((L3 / 100) + 1) * 3 / 4);
+            L1 = L1 + 275 * datDate.Month / 9 + datDate.Day + NewCalender * L3;
+            L1 = L1 + 1721027 + 2 * NewCalender + 367 * datDate.Year;
+            return Math.Floor((double)L1 - 2.4435085E+06);
+        }
+
+
+        internal static string GetAcctNum()
+        {
+            string acctNum = null;
+            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
+            DMSAccess.DMSAccess dms = (DMSAccess.DMSAccess)domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
+                                                              "NorleRio.DMSAccess.DMSAccess");
+            acctNum = dms.AccountNumber();
+            _DealerName = dms.DealerName();
+            _Country = dms.Country();
+            
+            
+            _StreetAddress = dms.StreetAddress();
+            _SerialNum = dms.SerialNum();
+            string csz = dms.CSZ();
+            int comma = csz.IndexOf(',');
+            if (comma > 0)
+            {
+                _City = csz.Substring(0, comma);
+                csz = csz.Substring(comma + 1).Trim();
+                comma = csz.IndexOf(' ');
+                if (comma > 0)
+                {
+                    _State = csz.Substring(0, comma).Trim();
+                    _Zip = csz.Substring(comma).Trim();
+                }
+                else
+                {
+                    _State = csz;
+                }
+            }
+            else
+            {
+                _City = csz;
+            }
+            AppDomain.Unload(domain);
+
+            return acctNum;
+        }
+        
+        internal static void DealerInfoExists()
+        {
+            string acctNum = GetAcctNum();
+            if (BACExists(acctNum))
+            {
+                UpdateDealerInfo(acctNum);
+            }
+            else
+            {
+                InsertDealerInfo(acctNum);
+            }
+        }
+   
+        private static bool BACExists(string acctNum)
+        {
+            SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand Sel = new SqlCommand("EXECUTE Select_Dealer_Info @DEALER_CODE = @DEALERCODE", conn);
+                Sel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, acctNum));
+                SqlDataReader Crs = Sel.ExecuteReader();
+                try
+                {
+                    return Crs.HasRows;
+                }
+                catch (Exception ex)
+                {
+                    HandleException(ex, "BACExists");
+                }
+                finally
+                {
+                    Crs.Close();
+                }
+            }
+            catch (Exception EX)
+            {
+                HandleException(EX, "BACExists");
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+            return false;
+        }
+
+
+
+        private static void InsertDealerInfo(string acctNum)
+        {
+            SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand Ins = new SqlCommand("EXECUTE Insert_Dealer @DEALER_CODE = @DEALERCODE, @DEALER_NAME = @DEALERNAME, @ADDRESS_1 = @ADDRESS1, @ADDRESS_2 = @ADDRESS2, @ADDRESS_3 = @ADDRESS3, @ADDRESS_CITY = @CITY, @COUNTRY_ID = @COUNTRYID, @ZIP_CODE = @ZIPCODE, @ADDRESS_STATE = @STATE, @CODE_TYPE = @CODETYPE, @SOURCE_NUM = @SOURCENUM", conn);
+                Ins.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, acctNum));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@DEALERNAME", SqlDbType.VarChar, 50, _DealerName));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@ADDRESS1", SqlDbType.VarChar, 50, _StreetAddress));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@ADDRESS2", SqlDbType.VarChar, 50, string.Empty));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@ADDRESS3", SqlDbType.VarChar, 50, string.Empty));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@CITY", SqlDbType.VarChar, 50, _City));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@STATE", SqlDbType.VarChar, 50, _State));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@ZIPCODE", SqlDbType.VarChar, 50, _Zip));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@SOURCENUM", SqlDbType.Int, 0, 0));
+                switch (_Country)
+                {
+                    case "USA":
+                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "US"));
+                        break;
+                    case "CAN":
+                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "CA"));
+                        break;
+                }
+                Ins.Parameters.Add(DbHelper.CreateParameter("@CODETYPE", SqlDbType.VarChar, 1, "P"));
+                Ins.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+        }
+
+        private static void UpdateDealerInfo(string acctNum)
+        {
+            SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand Ins = new SqlCommand("EXECUTE Update_Dealer_Address @DEALER_CODE = @DEALERCODE, @DEALER_NAME = @DEALERNAME, @ADDRESS_1 = @ADDRESS1, @ADDRESS_CITY = @CITY, @COUNTRY_ID = @COUNTRYID, @ZIP_CODE = @ZIPCODE, @ADDRESS_STATE = @STATE", conn);
+                Ins.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, acctNum));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@DEALERNAME", SqlDbType.VarChar, 50, _DealerName));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@ADDRESS1", SqlDbType.VarChar, 50, _StreetAddress));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@CITY", SqlDbType.VarChar, 50, _City));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@STATE", SqlDbType.VarChar, 50, _State));
+                Ins.Parameters.Add(DbHelper.CreateParameter("@ZIPCODE", SqlDbType.VarChar, 50, _Zip));
+                switch (_Country)
+                {
+                    case "USA":
+                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "US"));
+                        break;
+                    case "CAN":
+                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "CA"));
+                        break;
+                }
+
+                Ins.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+        }
+
+        internal static string GetSalt()
+        {
+            string salt = null;
+            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
+            DMSAccess.DMSAccess dms = (DMSAccess.DMSAccess)domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
+                                                              "NorleRio.DMSAccess.DMSAccess");
+            salt = dms.Salt();
+            AppDomain.Unload(domain);
+
+            return salt;
+        }
+
+        internal static Image ResizeImage(int newSize, Image originalImage)
+        {
+            // Adjust Sizes if not Square
+            if (originalImage.Width <= newSize)
+               {
+                   newSize = originalImage.Width;
+               }
+               // Resize With Height
+           int newHeight = (originalImage.Height * newSize) / originalImage.Width;
+           if (newHeight > newSize)
+           {
+               // Resize With Width
+               newSize = (originalImage.Width * newSize) / originalImage.Height;
+               newHeight = newSize;
+           }
+            return originalImage.GetThumbnailImage(newSize, newHeight, null, IntPtr.Zero);
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,165 @@
+namespace NorleRio.Dialogs
+{
+    using NorleRio.Common;
+    using NorleRio.Configuration;
+    using NorleRio.Properties;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Asks for the SQL Server name and saves it to the settings file.
+    /// </summary>
+    internal class FrmSServ : Form
+    {
+        internal Button btnSave;
+        private IContainer components;
+        internal Label Label1;
+        internal Label Label13;
+        internal Label Label18;
+        internal Label lblMessage;
+        internal PictureBox PictureBox1;
+        internal TextBox txtServer;
+
+        internal FrmSServ()
+        {
+            this.InitializeComponent();
+        }
+
+        private void BtnSaveClick(object sender, EventArgs e)
+        {
+            // Only an empty box is refused; spaces pass despite the hint label.
+            if (!string.IsNullOrEmpty(this.txtServer.Text))
+            {
+                try
+                {
+                    ConfigManager.Settings.ServerName = this.txtServer.Text;
+                    ConfigManager.SaveToFile();
+                }
+                catch (Exception exception)
+                {
+                    // A failed save is reported but the prompt still closes.
+                    exception.HandleException("frmSServ");
+                }
+                if ((ConfigManager.Settings.ServerName != null) && ((ConfigManager.Settings.ServerName == null) || (ConfigManager.Settings.ServerName.Length == 0)))
+                {
+                    new FrmSServ().ShowDialog();
+                }
+                this.Close();
+            }
+            else
+            {
+                this.lblMessage.Visible = true;
+            }
+        }
+
+        private void FrmSServLoad(object sender, EventArgs e)
+        {
+            // FrmLoad's loop stops once SHOWLOADFORM reads null, so the top-most splash stops
+            // covering this prompt.
+            CacheManager.RemoveDynamicData("SHOWLOADFORM");
+            FormManager.CenterForm(this, base.ParentForm);
+            this.BringToFront();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmSServ));
+            this.lblMessage = new Label();
+            this.btnSave = new Button();
+            this.Label18 = new Label();
+            this.txtServer = new TextBox();
+            this.Label13 = new Label();
+            this.Label1 = new Label();
+            this.PictureBox1 = new PictureBox();
+            ((ISupportInitialize) this.PictureBox1).BeginInit();
+            base.SuspendLayout();
+            this.lblMessage.AutoSize = true;
+            this.lblMessage.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblMessage.ForeColor = Color.Red;
+            this.lblMessage.Location = new Point(0x5c, 110);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new Size(0x97, 13);
+            this.lblMessage.TabIndex = 0x2d;
+            this.lblMessage.Text = "A SQL Server is required.";
+            this.lblMessage.Visible = false;
+            this.btnSave.BackColor = Color.FromArgb(0xde, 0xa2, 0x53);
+            this.btnSave.Location = new Point(0x8d, 0x87);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(0x4b, 0x17);
+            this.btnSave.TabIndex = 40;
+            this.btnSave.TabStop = false;
+            this.btnSave.Text = "Save";
+            this.btnSave.UseVisualStyleBackColor = false;
+            this.btnSave.Click += new EventHandler(this.BtnSaveClick);
+            this.Label18.AutoSize = true;
+            this.Label18.ForeColor = Color.White;
+            this.Label18.Location = new Point(20, 90);
+            this.Label18.Name = "Label18";
+            this.Label18.Size = new Size(0x40, 13);
+            this.Label18.TabIndex = 0x2c;
+            this.Label18.Text = "(No spaces)";
+            this.txtServer.BackColor = Color.White;
+            this.txtServer.Location = new Point(0x5f, 0x48);
+            this.txtServer.MaxLength = 50;
+            this.txtServer.Name = "txtServer";
+            this.txtServer.Size = new Size(0xdb, 20);
+            this.txtServer.TabIndex = 0x29;
+            this.Label13.AutoSize = true;
+            this.Label13.ForeColor = Color.White;
+            this.Label13.Location = new Point(20, 0x4d);
+            this.Label13.Name = "Label13";
+            this.Label13.Size = new Size(0x41, 13);
+            this.Label13.TabIndex = 0x2b;
+            this.Label13.Text = "SQL Server:";
+            this.Label1.AutoSize = true;
+            this.Label1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label1.ForeColor = Color.White;
+            this.Label1.Location = new Point(0x3d, 9);
+            this.Label1.MaximumSize = new Size(280, 0);
+            this.Label1.Name = "Label1";
+            this.Label1.Size = new Size(0x10a, 60);
+            this.Label1.TabIndex = 0x2a;
+            this.Label1.Text = "Before proceeding please call Contoso for assistance in setting up application server requirements.";
+            this.Label1.TextAlign = ContentAlignment.TopCenter;
+            this.PictureBox1.Image = Resources.warning;
+            this.PictureBox1.Location = new Point(11, 9);
+            this.PictureBox1.Name = "PictureBox1";
+            this.PictureBox1.Size = new Size(0x2c, 0x30);
+            this.PictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.PictureBox1.TabIndex = 0x27;
+            this.PictureBox1.TabStop = false;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.FromArgb(0x41, 0x62, 0x97);
+            base.ClientSize = new Size(0x149, 0xa9);
+            base.ControlBox = false;
+            base.Controls.Add(this.lblMessage);
+            base.Controls.Add(this.btnSave);
+            base.Controls.Add(this.Label18);
+            base.Controls.Add(this.txtServer);
+            base.Controls.Add(this.Label13);
+            base.Controls.Add(this.Label1);
+            base.Controls.Add(this.PictureBox1);
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
+            this.MaximumSize = new Size(0x159, 0xcf);
+            this.MinimumSize = new Size(0x159, 0xcf);
+            base.Name = "FrmSServ";
+            this.Text = "Server Information Required";
+            base.Load += new EventHandler(this.FrmSServLoad);
+            ((ISupportInitialize) this.PictureBox1).EndInit();
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+    }
+}
