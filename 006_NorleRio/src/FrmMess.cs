@@ -77,6 +77,10 @@ namespace NorleRio
             w = Screen.PrimaryScreen.Bounds.Width;
             this.Left = (w - this.Width) / 2;
             this.Top = (h - this.Height) / 2;
+            // A caller asks for the warning image with CacheManager.Warning_Flag; it is taken once,
+            // so the next dialog shows its own image.
+            Warn_Flag.Checked |= CacheManager.Warning_Flag;
+            CacheManager.Warning_Flag = false;
             // The check order sets the priority: Img_Flag beats Warn_Flag, and the error image is
             // used when neither is checked.
             if (Img_Flag.Checked)

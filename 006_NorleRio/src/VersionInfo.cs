@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
-using Autosoft.Common;
+using AutoSoft.Common;
 using NorleRio.Config;
 using System.Diagnostics;
 using System.Net;
@@ -205,7 +205,7 @@ namespace NorleRio
 
                apgAD.FIDFILE = _ADFolder + "AD\\FF\\adm.fid";
                apgAD.DATFILE = _DataFolder + "adm.dat";
-               apgAD.FILEMODE = AVBFILEMODES.READONLY;
+               apgAD.FILEMODE = AVBFILEMODES.APG_READONLY;
                if (apgAD.Open() == 0)
                {
                    apgAD.FirstRecord(-1);
@@ -237,7 +237,7 @@ namespace NorleRio
                    apgAD.FILENUM = 0; //\autosir\asip\ppip.fid
                    apgAD.FIDFILE = Application.StartupPath.Substring(0, 2) + "\\asip\\ppip.fid";
                    apgAD.DATFILE = Application.StartupPath.Substring(0, 2) + "\\asip\\ppip.inf";
-                   apgAD.FILEMODE = AVBFILEMODES.SECRTREADWRITE;
+                   apgAD.FILEMODE = AVBFILEMODES.APG_READWRITE;
                    apgAD.Open();
                    apgAD.FirstRecord(-1);
                    try

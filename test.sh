@@ -1,0 +1,21 @@
+#!/bin/bash
+# Builds everything and runs all tests under Mono, from the one-letter folder /t/ASIP/Lorneren/NorleRio
+# where the program and the dealer system's data are laid out as installed. The last line says
+# "N passed, N failed".
+set -e
+cd "$(dirname "$0")"
+dotnet build NorleRio.slnx -nologo -v q -clp:ErrorsOnly
+stubs/services.sh fresh
+stubs/layout.sh t fresh
+T=/t/ASIP/Lorneren/NorleRio
+cp -r "$(dotnet nuget locals global-packages -l | sed 's/^[^/]*//')"/nunit.consolerunner/3.16.3/tools/. $T/
+for out in tests/*/bin/Debug; do cp -r $out/. $T/; done
+cd $T
+export MONO_IOMAP=all
+xvfb-run -a -s "-screen 0 1280x1024x24" mono nunit3-console.exe --inprocess --noheader \
+  --result=TestResult.xml $(ls *.Tests.dll) || true
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+run = ET.parse("TestResult.xml").getroot()
+print(f"{run.get('passed')} passed, {int(run.get('failed')) + int(run.get('inconclusive') or 0)} failed")
+PY
