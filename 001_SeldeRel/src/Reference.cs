@@ -2,6 +2,8 @@ using System;
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Xml.Serialization;
+using www.gartera.com.integration.selderel;
+using SeldeRel.Integration.Contracts;
 
 #pragma warning disable 1591
 

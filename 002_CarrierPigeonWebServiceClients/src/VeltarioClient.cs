@@ -2,8 +2,8 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Xml;
-using SeldeRel.Domain.Integration.Objects.WebService;
-using CarrierPigeon.WebServiceClients.CommunicationObjects;
+using www.gartera.com.integration.selderel;
+using SeldeRel.Integration.Contracts;
 
 namespace CarrierPigeon.WebServiceClients
 {

@@ -2,7 +2,7 @@ using System;
 using System.Net.Security;
 using System.ServiceModel.Description;
 using SeldeRel.Domain.Enums;
-using CarrierPigeon.WebServiceClients.CommunicationObjects;
+using VeltarioQueueClient = CarrierPigeon.WebServiceClients.QueueClient.AutosoftQueueClient;
 using CarrierPigeon.WebServiceClients.EndpointBehaviors;
 using CarrierPigeon.WebServiceClients.Paths;
 using CarrierPigeon.WebServiceClients.QueueClient;

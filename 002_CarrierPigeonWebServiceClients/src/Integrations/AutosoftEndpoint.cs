@@ -34,7 +34,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
                     {
                         Path = DMSSYNC,
                         Role = EndpointRole.Dms,
-                        Transaction = IntegrationTransactionTypeEnum.AutosoftDealUpdate,
+                        Transaction = IntegrationTransactionTypeEnum.DealSync,
                         Type = EndpointType.SoapInput
                     };
             }
@@ -51,7 +51,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
                     {
                         Path = DMSSYNC,
                         Role = EndpointRole.Finance,
-                        Transaction = IntegrationTransactionTypeEnum.FinanceToDmsInventorySync,
+                        Transaction = IntegrationTransactionTypeEnum.InventorySync,
                         Type = EndpointType.SoapInput
                     };
             }
@@ -67,7 +67,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
                     {
                         Path = DMSSYNC,
                         Role = EndpointRole.Dms,
-                        Transaction = IntegrationTransactionTypeEnum.FinanceToDmsInventorySync,
+                        Transaction = IntegrationTransactionTypeEnum.InventorySync,
                         Type = EndpointType.SoapInput
                     };
             }
@@ -84,7 +84,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
                     {
                         Path = MessageRetrival,
                         Role = EndpointRole.Dms,
-                        Transaction = IntegrationTransactionTypeEnum.DmsMessageRetrieval,
+                        Transaction = IntegrationTransactionTypeEnum.AsyncMessageRetrieval,
                         Type = EndpointType.SoapInput
                     };
             }
@@ -101,7 +101,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
                 {
                     Path = DMSSYNC,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.DmsMessageRepairOrder,
+                    Transaction = IntegrationTransactionTypeEnum.RepairOrderPush,
                     Type = EndpointType.SoapInput
                 };
             }

@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using SeldeRel.Domain.Enums;
 using CarrierPigeon.WebServiceClients.EndpointBehaviors;
-using ClientCredentialBehaviorCredentials;
 
 namespace CarrierPigeon.WebServiceClients.Paths
 {

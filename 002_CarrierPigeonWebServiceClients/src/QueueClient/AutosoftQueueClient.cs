@@ -1,5 +1,7 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using www.gartera.com.integration.selderel;
+using AutosoftQueueServices = global::VeltarioQueueServices;
 
 namespace CarrierPigeon.WebServiceClients.QueueClient
 {

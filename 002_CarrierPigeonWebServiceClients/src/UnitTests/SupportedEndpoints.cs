@@ -27,73 +27,73 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         /// </summary>
         public static List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>> Veltario = new List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>>
             {
-                Pair(IntegrationTransactionTypeEnum.AddConsultant, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.DeleteConsultant, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.DeleteConsultant, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.UpdateConsultant, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.GetConsultants, EndpointRole.Dms)
+                Pair(IntegrationTransactionTypeEnum.DealSync, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.InventorySync, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.InventorySync, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.AsyncMessageRetrieval, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.RepairOrderPush, EndpointRole.Dms)
             };
 
         /// <summary>
-        /// PostRepairOrderToTemplateQueue sits in this list, and the factory tests expect its path
+        /// ToyotaRetailDeliveryReport sits in this list, and the factory tests expect its path
         /// to be /ToyotaLexus/RDR.
         /// </summary>
         public static List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>> Toyota = new List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>>
             {
-                Pair(IntegrationTransactionTypeEnum.PostRepairOrderToTemplateQueue, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.PostRepairOrderToTemplateQueue, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.ToyotaRepairOrderRequest, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.ToyotaRepairOrderRequest, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.ToyotaWarrantyClaimSubmit, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.ToyotaVehicleInquiry, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.ToyotaPartsOrderSubmit, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.ToyotaConnectivityTest, EndpointRole.Testing),
-                Pair(IntegrationTransactionTypeEnum.ToyotaRepairOrderResponse, EndpointRole.Dms)
+                Pair(IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.ToyotaOutboundVehicleInventoryAdjustment, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.ToyotaOutboundVehicleInventoryAdjustment, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.ToyotaWarrantyPayment, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.ToyotaPartsInventory, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.ToyotaPartsOrder, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.ToyotaInboundVehicleInventoryAdjustment, EndpointRole.Testing),
+                Pair(IntegrationTransactionTypeEnum.ToyotaRepairOrder, EndpointRole.Dms)
             };
 
         public static List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>> Lexus = new List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>>
             {
-                Pair(IntegrationTransactionTypeEnum.LexusRepairOrderRequest, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.LexusRepairOrderRequest, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.PostRepairOrderToInvoiceQueue, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.PostRepairOrderToInvoiceQueue, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.LexusWarrantyClaimSubmit, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.LexusVehicleInquiry, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.LexusPartsOrderSubmit, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.LexusConnectivityTest, EndpointRole.Testing)
+                Pair(IntegrationTransactionTypeEnum.LexusVehicleOutbound, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LexusVehicleOutbound, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.LexusRetailDeliveryReport, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LexusRetailDeliveryReport, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.LexusLargeFileDownload, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LexusPartsReturn, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LexusPartsOrder, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LexusDealerStockingGuide, EndpointRole.Testing)
             };
 
         public static List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>> Lorneren = new List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>>
             {
-                Pair(IntegrationTransactionTypeEnum.SendRepairOrderToExportQueue, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.SendRepairOrderToExportQueue, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.LornerenWarrantyClaimSubmit, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.LornerenVehicleInquiry, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.NorleRioOrderSubmit, EndpointRole.Dms),
-                Pair(IntegrationTransactionTypeEnum.ThirdPartyRepairOrderTransmit, EndpointRole.Dms)
+                Pair(IntegrationTransactionTypeEnum.LornerenRetailDeliveryReport, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LornerenRetailDeliveryReport, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.NorleRioReturn, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LornerenRepairOrder, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.NorleRioOrder, EndpointRole.Dms),
+                Pair(IntegrationTransactionTypeEnum.LornerenVSI, EndpointRole.Dms)
             };
 
         /// <summary>
-        /// Nissan pairs are Finance only except NissanRepairOrderTransmit, which is sent from Dms.
+        /// Nissan pairs are Finance only except NissanPartsOrder, which is sent from Dms.
         /// </summary>
         public static List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>> Nissan = new List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>>
             {
-                Pair(IntegrationTransactionTypeEnum.NissanContractSubmit, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.NissanContractStatus, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.NissanRateInquiry, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.NissanDealerLookup, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.NissanRepairOrderTransmit, EndpointRole.Dms)
+                Pair(IntegrationTransactionTypeEnum.NissanCustomerUpdate, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.NissanDeal, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.NissanVehicleOutbound, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.NissanVehicleOutboundBatch, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.NissanPartsOrder, EndpointRole.Dms)
             };
 
         /// <summary>
-        /// All Credit pairs use the Finance role, including PostRepairOrderToExportQueue.
+        /// All Credit pairs use the Finance role, including CUDLDealTransfer.
         /// </summary>
         public static List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>> Credit = new List<Tuple<IntegrationTransactionTypeEnum, EndpointRole>>
             {
-                Pair(IntegrationTransactionTypeEnum.CreditApplicationSubmit, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.PostRepairOrderToExportQueue, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.CreditDecisionRequest, EndpointRole.Finance),
-                Pair(IntegrationTransactionTypeEnum.CreditBureauInquiry, EndpointRole.Finance)
+                Pair(IntegrationTransactionTypeEnum.CredCoRequestCredit, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.CUDLDealTransfer, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.DealerTrackDealTransfer, EndpointRole.Finance),
+                Pair(IntegrationTransactionTypeEnum.RouteOneCreditApplication, EndpointRole.Finance)
             };
     }
 }

@@ -10,6 +10,7 @@ using SeldeRel.Integration.Contracts.Canonicals.RepairOrders;
 using CarrierPigeon.WebServiceClients;
 using CarrierPigeon.WebServiceClients.EndpointBehaviors;
 using CarrierPigeon.WebServiceClients.EndpointBehaviors.ClientMessageInspectors;
+using www.gartera.com.integration.selderel;
 using NUnit.Framework;
 
 namespace CarrierPigeon.WebServiceClients.UnitTests
@@ -23,7 +24,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         public void TestClientMessageInspector()
         {
             var client = (VeltarioClient)new VeltarioClientFactory()
-                .CreateClientFor(IntegrationTransactionTypeEnum.PostRepairOrderToInvoiceQueue)
+                .CreateClientFor(IntegrationTransactionTypeEnum.LexusRetailDeliveryReport)
                 .SendingTo("localhost").FromFinance();
             // A single empty RepairOrderCanonical serialises its unset reference members as nil
             // elements. That gives the stripper something to remove.

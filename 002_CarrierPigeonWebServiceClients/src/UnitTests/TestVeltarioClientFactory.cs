@@ -26,7 +26,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         {
             // With no role call in the chain, the test relies on the factory's default role for
             // this transaction.
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.PostRepairOrderToTemplateQueue)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -39,7 +39,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
             // The boolean asks for a secure client. Passing true here is expected to give an https
             // address.
             var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(
-                IntegrationTransactionTypeEnum.PostRepairOrderToTemplateQueue, true)
+                IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport, true)
                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -51,7 +51,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         {
             // The false flag still yields a client, and the host given to SendingTo must appear
             // unchanged in the address.
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.ThirdPartyRepairOrderTransmit, false)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.LornerenVSI, false)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -61,11 +61,11 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         [Test]
         public void TestPortSetViaCreateClient()
         {
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.CreditApplicationSubmit)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.CredCoRequestCredit)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
-            // 7800 is the plain port expected for CreditApplicationSubmit when no port is given.
+            // 7800 is the plain port expected for CredCoRequestCredit when no port is given.
             Assert.AreEqual(7800, uri.Port);
         }
 
@@ -73,7 +73,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         public void TestPortSetViaCreateClientOverride()
         {
             // This test builds the client but makes no assertion on the port.
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.PostRepairOrderToExportQueue)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.CUDLDealTransfer)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -82,7 +82,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         [Test]
         public void TestPortSetViaSecureCreateClient()
         {
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.NissanRepairOrderTransmit, true)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.NissanPartsOrder, true)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -94,7 +94,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         {
             // Queue transactions are expected to use the jms scheme on both the binding and the
             // address. FromFinance is called after SendingTo, so the chain order must not matter.
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.SendRepairOrderToExportQueue)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.LornerenRetailDeliveryReport)
                                                                 .SendingTo("localhost")
                                                                 .FromFinance();
             var binding = client.Endpoint.Binding;
@@ -107,7 +107,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         {
             // With no port given, a secure client is expected to fall back to 443, the https
             // default.
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.ThirdPartyRepairOrderTransmit, true)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.LornerenVSI, true)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -117,7 +117,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         [Test]
         public void TestPathSetViaCreateClient()
         {
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.PostRepairOrderToTemplateQueue)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateClientFor(IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -128,7 +128,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         public void TestPathSetViaSecureCreateClient()
         {
             // With secure set to false the Lorneren path stays the same. Only the scheme changes.
-            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.ThirdPartyRepairOrderTransmit, false)
+            var client = (VeltarioClient)_VeltarioClientFactory.CreateSecureClientFor(IntegrationTransactionTypeEnum.LornerenVSI, false)
                                                                 .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -140,7 +140,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         {
             // Requesting a secure client with the flag false must give plain http. A new factory
             // is used so the shared instance plays no part.
-            var client = (VeltarioClient)new VeltarioClientFactory().CreateSecureClientFor(IntegrationTransactionTypeEnum.ThirdPartyRepairOrderTransmit, false)
+            var client = (VeltarioClient)new VeltarioClientFactory().CreateSecureClientFor(IntegrationTransactionTypeEnum.LornerenVSI, false)
                                                                       .SendingTo("localhost");
             Assert.NotNull(client);
             var uri = client.Endpoint.Address.Uri;
@@ -153,7 +153,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
             // UsingCompression is expected to add a VeltarioClientBehaviors instance to the
             // endpoint behaviours.
             var client = (VeltarioClient)new VeltarioClientFactory()
-                                          .CreateClientFor(IntegrationTransactionTypeEnum.PostInvoiceToRepairOrderQueue)
+                                          .CreateClientFor(IntegrationTransactionTypeEnum.LexusRetailDeliveryReport)
                                           .FromDms().SendingTo("localhost").UsingCompression();
             Assert.NotNull(client);
             var veltarioClientBehaviors = client.Endpoint.Behaviors.Find<EndpointBehaviors.VeltarioClientBehaviors>();
@@ -165,7 +165,7 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         {
             // WithSendTimeoutMinutes(5) is checked through binding.SendTimeout, so the value must
             // land on the binding and not only on the client.
-            var client = (VeltarioClient)new VeltarioClientFactory().CreateClientFor(IntegrationTransactionTypeEnum.DeleteConsultant)
+            var client = (VeltarioClient)new VeltarioClientFactory().CreateClientFor(IntegrationTransactionTypeEnum.InventorySync)
                                                                       .SendingTo("localhost")
                                                                       .FromDms()
                                                                       .WithSendTimeoutMinutes(5);

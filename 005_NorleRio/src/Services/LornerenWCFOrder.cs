@@ -24,8 +24,8 @@ namespace NorleRio.Services
                 isProductionEnvironment = false;
             }
 
-            AutosoftClient autosoftClient = new AutosoftClientFactory().CreateSecureClientFor(
-                SeldeRel.Domain.Enums.IntegrationTransactionTypeEnum.LornerenPODealerXmlExport, isProductionEnvironment
+            VeltarioClient autosoftClient = new VeltarioClientFactory().CreateSecureClientFor(
+                SeldeRel.Domain.Enums.IntegrationTransactionTypeEnum.NorleRioOrder, isProductionEnvironment
                 ).SendingTo(ConfigurationManager.AppSettings["MessageBrokerHostName"]).FromDms();
 
             try

@@ -24,8 +24,8 @@ namespace NorleRio.Services
                 isProductionEnvironment = false;
             }
 
-            AutosoftClient autosoftClient = new AutosoftClientFactory().CreateSecureClientFor(
-                SeldeRel.Domain.Enums.IntegrationTransactionTypeEnum.LornerenPODealerXmlReturn, isProductionEnvironment
+            VeltarioClient autosoftClient = new VeltarioClientFactory().CreateSecureClientFor(
+                SeldeRel.Domain.Enums.IntegrationTransactionTypeEnum.NorleRioReturn, isProductionEnvironment
                 ).SendingTo(ConfigurationManager.AppSettings["MessageBrokerHostName"]).FromDms();
 
             try

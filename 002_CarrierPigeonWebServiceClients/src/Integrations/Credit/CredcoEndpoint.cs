@@ -22,7 +22,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Credit
 		/// </summary>
 		static CredcoEndpoint RequestCredit { get
 		{
-			return new CredcoEndpoint { Path = CredCO, Role = EndpointRole.Finance, Transaction = IntegrationTransactionTypeEnum.CredcoCreditApplication, Type = EndpointType.SoapInput };
+			return new CredcoEndpoint { Path = CredCO, Role = EndpointRole.Finance, Transaction = IntegrationTransactionTypeEnum.CredCoRequestCredit, Type = EndpointType.SoapInput };
 		} }
 	}
 }

@@ -27,7 +27,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Credit
                 {
                     Path = CUDL,
                     Role = EndpointRole.Finance, 
-                    Transaction = IntegrationTransactionTypeEnum.CudlDealerTransfer, 
+                    Transaction = IntegrationTransactionTypeEnum.CUDLDealTransfer, 
                     Type = EndpointType.SoapInput
                 };
             }

@@ -27,7 +27,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Credit
                 {
                     Path = DealerTrack,
                     Role = EndpointRole.Finance, 
-                    Transaction = IntegrationTransactionTypeEnum.DealerTrackDealerTransfer, 
+                    Transaction = IntegrationTransactionTypeEnum.DealerTrackDealTransfer, 
                     Type = EndpointType.SoapInput
                 };
             }

@@ -28,7 +28,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaLexusVehicleOutbound,
                     Role = EndpointRole.Finance,
-                    Transaction = IntegrationTransactionTypeEnum.LexusVehicleInventoryOutbound,
+                    Transaction = IntegrationTransactionTypeEnum.LexusVehicleOutbound,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -46,14 +46,14 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaLexusVehicleOutboundDMS,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.LexusVehicleInventoryOutbound,
+                    Transaction = IntegrationTransactionTypeEnum.LexusVehicleOutbound,
                     Type = EndpointType.SoapInput
                 };
             }
         }
 
         /// <summary>
-        /// Uses the same ToyotaRDR path as Toyota, told apart by the LexusRDR transaction kind.
+        /// Uses the same ToyotaRDR path as Toyota, told apart by the LexusRetailDeliveryReport transaction kind.
         /// </summary>
         static LexusEndpoint FinanceLexusRdr
         {
@@ -63,7 +63,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaRDR,
                     Role = EndpointRole.Finance,
-                    Transaction = IntegrationTransactionTypeEnum.LexusRDR,
+                    Transaction = IntegrationTransactionTypeEnum.LexusRetailDeliveryReport,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -77,7 +77,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaRDRDMS,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.LexusRDR,
+                    Transaction = IntegrationTransactionTypeEnum.LexusRetailDeliveryReport,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -94,14 +94,14 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaLexusLargeFileAck,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.LexusLargeFileAcknowledgement,
+                    Transaction = IntegrationTransactionTypeEnum.LexusLargeFileDownload,
                     Type = EndpointType.SoapInput
                 };
             }
         }
 
         /// <summary>
-        /// Uses the generic PartsReturn and PartsOrder kinds, not brand-named ones like Toyota's.
+        /// Uses Toyota's paths with the Lexus parts return and order kinds.
         /// </summary>
         static LexusEndpoint PartsReturn
         {
@@ -111,7 +111,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaPartsReturn,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.PartsReturn,
+                    Transaction = IntegrationTransactionTypeEnum.LexusPartsReturn,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -125,7 +125,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = ToyotaPartsOrder,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.PartsOrder,
+                    Transaction = IntegrationTransactionTypeEnum.LexusPartsOrder,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -142,7 +142,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Role = EndpointRole.Testing,
                     Path = ToyotaInventoryInboundManualTrigger,
-                    Transaction = IntegrationTransactionTypeEnum.ToyotaLexusManualInventoryTrigger, 
+                    Transaction = IntegrationTransactionTypeEnum.LexusInboundVehicleInventoryAdjustment, 
                     Type = EndpointType.SoapInput
                 };
             }
@@ -156,7 +156,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Role = EndpointRole.Testing,
                     Path = LexusDSG,
-                    Transaction = IntegrationTransactionTypeEnum.LexusDealerStockGuideTestTrigger,
+                    Transaction = IntegrationTransactionTypeEnum.LexusDealerStockingGuide,
                     Type = EndpointType.SoapInput
                 };
             }

@@ -28,7 +28,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = LornerenInbound,
                     Role = EndpointRole.Testing,
-                    Transaction = IntegrationTransactionTypeEnum.InboundAcknowledgement,
+                    Transaction = IntegrationTransactionTypeEnum.NorleRioAcknowledgement,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -74,7 +74,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = LornerenRDR,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.DmsRetailDeliveryReport,
+                    Transaction = IntegrationTransactionTypeEnum.LornerenRetailDeliveryReport,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -92,7 +92,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = Queue.lornerenRDR,
                     Role = EndpointRole.Finance,
-                    Transaction = IntegrationTransactionTypeEnum.DmsRetailDeliveryReport,
+                    Transaction = IntegrationTransactionTypeEnum.LornerenRetailDeliveryReport,
                     Type = EndpointType.Queue
                 };
             }

@@ -25,7 +25,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = NissanNSHCustomerSearch,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.NissanCustomerSearch,
+                    Transaction = IntegrationTransactionTypeEnum.NissanNSHCustomerSearch,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -39,14 +39,14 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = NissanNSHInformationRetrieval,
                     Role = EndpointRole.Dms,
-                    Transaction = IntegrationTransactionTypeEnum.NissanInformationRetrieval,
+                    Transaction = IntegrationTransactionTypeEnum.NissanNSHInformationRetrieval,
                     Type = EndpointType.SoapInput
                 };
             }
         }
 
         /// <summary>
-        /// Financial statements are sent with the generic DmsXml transaction kind.
+        /// Financial statements are sent with the NissanFinancialStatement transaction kind.
         /// </summary>
         static NissanEndpoint FinancialStatement
 		{
@@ -56,7 +56,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				{
 					Path = NissanFinancialStatement, 
 					Role = EndpointRole.Dms, 
-					Transaction = IntegrationTransactionTypeEnum.DmsXml, 
+					Transaction = IntegrationTransactionTypeEnum.NissanFinancialStatement, 
 					Type = EndpointType.SoapInput
 				};
 			}
@@ -73,7 +73,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				{
 					Path = Queue.nissanCustomerOutbound, 
 					Role = EndpointRole.Finance, 
-					Transaction = IntegrationTransactionTypeEnum.NissanCustomerOutbound, 
+					Transaction = IntegrationTransactionTypeEnum.NissanCustomerUpdate, 
 					Type = EndpointType.Queue
 				};
 			}
@@ -91,7 +91,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				{
 					Path = NissanCustomerUpdate, 
 					Role = EndpointRole.Dms, 
-					Transaction = IntegrationTransactionTypeEnum.NissanCustomerOutbound,
+					Transaction = IntegrationTransactionTypeEnum.NissanCustomerUpdate,
                     Type = EndpointType.SoapInput
 				};
 			}
@@ -107,7 +107,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				return new NissanEndpoint {
 					Path = Queue.nissanDealOutbound, 
 					Role = EndpointRole.Finance, 
-					Transaction = IntegrationTransactionTypeEnum.NissanDealOutbound, 
+					Transaction = IntegrationTransactionTypeEnum.NissanDeal, 
 					Type = EndpointType.Queue
 				};
 			}
@@ -121,7 +121,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = Queue.nissanInventoryOutbound,
                     Role = EndpointRole.Finance,
-                    Transaction = IntegrationTransactionTypeEnum.NissanInventoryOutbound,
+                    Transaction = IntegrationTransactionTypeEnum.NissanVehicleOutbound,
                     Type = EndpointType.Queue
                 };
             }
@@ -138,7 +138,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Path = Queue.nissanInventoryOutboundBatch,
                     Role = EndpointRole.Finance,
-                    Transaction = IntegrationTransactionTypeEnum.NissanInventoryOutboundBatch,
+                    Transaction = IntegrationTransactionTypeEnum.NissanVehicleOutboundBatch,
                     Type = EndpointType.Queue
                 };
             }
@@ -167,7 +167,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Path = NissanInbound,
 						Role = EndpointRole.Testing,
-						Transaction = IntegrationTransactionTypeEnum.NissanPartsMaster, 
+						Transaction = IntegrationTransactionTypeEnum.NissanPartsMasterInbound, 
 						Type = EndpointType.SoapInput
 					};
 			}
@@ -210,14 +210,14 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				{
                     Path = NissanInventoryInformation,
 					Role = EndpointRole.Dms, 
-					Transaction = IntegrationTransactionTypeEnum.NissanInventoryInformation, 
+					Transaction = IntegrationTransactionTypeEnum.NissanVehicleInformationIntegration, 
 					Type = EndpointType.SoapInput
 				};
 			}
 		}
 
 		/// <summary>
-		/// Transaction kind is a run trigger, not an invoice message.
+		/// Triggers the invoice run, under the NissanInvoice transaction kind.
 		/// </summary>
 		static NissanEndpoint PartsInvoice
 		{
@@ -227,7 +227,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Path = NissanPartsInvoice,
 						Role = EndpointRole.Dms, 
-						Transaction = IntegrationTransactionTypeEnum.NissanPartsInvoiceRunTrigger, 
+						Transaction = IntegrationTransactionTypeEnum.NissanInvoice, 
 						Type = EndpointType.SoapInput
 					};
 			}

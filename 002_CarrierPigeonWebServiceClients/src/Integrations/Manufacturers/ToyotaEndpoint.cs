@@ -27,7 +27,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Role = EndpointRole.Finance, 
 						Path = ToyotaLexusVehicleOutbound, 
-						Transaction = IntegrationTransactionTypeEnum.VehicleInventoryOutbound,
+						Transaction = IntegrationTransactionTypeEnum.ToyotaOutboundVehicleInventoryAdjustment,
 						Type = EndpointType.SoapInput
 					};
 			}
@@ -40,7 +40,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Role = EndpointRole.Dms, 
 						Path = ToyotaLexusVehicleOutboundDMS, 
-						Transaction = IntegrationTransactionTypeEnum.VehicleInventoryOutbound, 
+						Transaction = IntegrationTransactionTypeEnum.ToyotaOutboundVehicleInventoryAdjustment, 
 						Type = EndpointType.SoapInput
 					}; 
 			}
@@ -57,7 +57,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Role = EndpointRole.Dms,
 						Path = ToyotaRDRDMS, 
-						Transaction = IntegrationTransactionTypeEnum.RetailDeliveryReport,
+						Transaction = IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport,
 						Type = EndpointType.SoapInput
 					};
 			}
@@ -71,7 +71,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Role = EndpointRole.Finance, 
 						Path = ToyotaRDR, 
-						Transaction = IntegrationTransactionTypeEnum.RetailDeliveryReport,
+						Transaction = IntegrationTransactionTypeEnum.ToyotaRetailDeliveryReport,
 						Type = EndpointType.SoapInput
 					};
 			}
@@ -113,7 +113,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				   {
                        Role = EndpointRole.Testing,
 						Path = ToyotaInventoryInboundManualTrigger,
-                        Transaction = IntegrationTransactionTypeEnum.VehicleInventoryManualTrigger,
+                        Transaction = IntegrationTransactionTypeEnum.ToyotaInboundVehicleInventoryAdjustment,
 						Type = EndpointType.SoapInput
 					};
            }
@@ -131,7 +131,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 					{
 						Role = EndpointRole.Dms,
 						Path = ToyotaLexusLargeFileAck,
-						Transaction = IntegrationTransactionTypeEnum.LargeFileAcknowledgement,
+						Transaction = IntegrationTransactionTypeEnum.ToyotaLargeFileDownload,
 						Type = EndpointType.SoapInput
 					};
 			}
@@ -145,7 +145,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
                 {
                     Role = EndpointRole.Dms,
                     Path = ToyotaLexusLargeFileAck,
-                    Transaction = IntegrationTransactionTypeEnum.OpCodesLargeFileAck,
+                    Transaction = IntegrationTransactionTypeEnum.ToyotaOpCodesandLaborGuide,
                     Type = EndpointType.SoapInput
                 };
             }
@@ -159,7 +159,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				{
 					Role = EndpointRole.Dms,
 					Path = ToyotaLexusWarrantyPayment,
-					Transaction = IntegrationTransactionTypeEnum.WarrantyPayment,
+					Transaction = IntegrationTransactionTypeEnum.ToyotaWarrantyPayment,
 					Type = EndpointType.SoapInput
 				};
 			}
@@ -232,7 +232,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
 				{
 					Role = EndpointRole.Testing,
 					Path = ToyotaLargeFileManualTrigger,
-					Transaction = IntegrationTransactionTypeEnum.ToyotaLexusManualLargeFileTrigger,
+					Transaction = IntegrationTransactionTypeEnum.ToyotaLargeFileTimer,
 					Type = EndpointType.SoapInput
 				};
 			}

@@ -2440,4 +2440,46 @@ namespace SeldeRel.Integration.Contracts.Canonicals.Deals
 			}
 		}
 	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DealCoverageCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DealEmployeeCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DeskAddCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DeskFeeCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DeskRebateCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DeskTaxCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContractAttribute()]
+	public class DeskTradeCanonical : object, System.Runtime.Serialization.IExtensibleDataObject
+	{
+		public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+	}
 }

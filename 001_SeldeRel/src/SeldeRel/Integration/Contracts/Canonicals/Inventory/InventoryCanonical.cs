@@ -644,4 +644,9 @@ namespace SeldeRel.Integration.Contracts.Canonicals.Inventory {
             }
         }
     }
+    
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class InventoryItemPriceCanonical : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+    }
 }

@@ -2,6 +2,8 @@ namespace www.gartera.com.integration.selderel {
     using System.Collections.Generic;
     using System;
     using SeldeRel.Domain.Enums;
+    using SeldeRel.Integration.Contracts;
+    using AutosoftService = global::VeltarioService;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -64,6 +64,22 @@ namespace www.gartera.com.integration.selderel {
         }
     }
     
+    // The dealer as the DMS knows it; the service maps the code to its BooksId and CompanyId.
+    [System.Runtime.Serialization.DataContractAttribute(Name="DMSHeader", Namespace="http://www.veltario-asi.com/integration/selderel/")]
+    public class DMSHeader : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DealerCode { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="IdentificationHeader", Namespace="http://www.veltario-asi.com/integration/selderel/")]
+    public class IdentificationHeader : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ServiceResponse", Namespace="http://www.veltario-asi.com/integration/selderel/")]
@@ -190,6 +206,20 @@ namespace www.gartera.com.integration.selderel {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfFeeAdjustments", Namespace="http://www.veltario-asi.com/integration/selderel/", ItemName="FeeAdjustments")]
     public class ArrayOfFeeAdjustments : System.Collections.Generic.List<FeeAdjustment> {
+    }
+    
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfTaxAdjustments", Namespace="http://www.veltario-asi.com/integration/selderel/", ItemName="TaxAdjustments")]
+    public class ArrayOfTaxAdjustments : System.Collections.Generic.List<TaxAdjustment> {
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="AdditionalAdjustment", Namespace="http://www.veltario-asi.com/integration/selderel/")]
+    public class AdditionalAdjustment : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="FeeAdjustment", Namespace="http://www.veltario-asi.com/integration/selderel/")]
+    public class FeeAdjustment : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
     }
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -140,4 +140,14 @@ namespace www.gartera.com.integration.selderel.fs {
             }
         }
     }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="FinancialStatementDetail", Namespace="http://www.veltario-asi.com/integration/selderel/fs")]
+    public partial class FinancialStatementDetail : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentIdentificationGroup", Namespace="http://www.veltario-asi.com/integration/selderel/fs")]
+    public partial class DocumentIdentificationGroup : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+    }
 }
