@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.ServiceModel;
 
-using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinEditors;
 
 using log4net;
 using System.Drawing.Design;
@@ -16,7 +14,6 @@ using System.ComponentModel;
 using CarrierPigeon;
 using CarrierPigeon.WebServiceClients;
 
-using SeldeRel.Domain.Integration.Contracts.V1;
 using SeldeRel.Domain.Enums;
 
 using NorleRio.Common;

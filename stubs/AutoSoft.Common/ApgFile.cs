@@ -240,7 +240,20 @@ namespace AutoSoft.Common
 
         private static string LocalPath(string path)
         {
-            return Path.DirectorySeparatorChar == '/' ? (path ?? string.Empty).Replace('\\', '/') : path;
+            if (Path.DirectorySeparatorChar != '/')
+                return path;
+            // Names are matched whatever their case, as on the dealer system's own disks.
+            string local = (path ?? string.Empty).Replace('\\', '/');
+            string found = local.StartsWith("/") ? "/" : ".";
+            foreach (string name in local.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string next = Path.Combine(found, name);
+                if (!File.Exists(next) && !Directory.Exists(next) && Directory.Exists(found))
+                    next = Directory.EnumerateFileSystemEntries(found)
+                        .FirstOrDefault(e => string.Equals(Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase)) ?? next;
+                found = next;
+            }
+            return found;
         }
 
         private class Field

@@ -41,6 +41,7 @@ namespace NorleRio.Tests
 
                 Assert.IsTrue(serving.IsCompleted, "the update was not downloaded");
             }
+            Db.Exec("DELETE FROM VersionData");
 
             Assert.AreEqual("Version 2", File.ReadAllText(Path.Combine(Folder, "WhatsNew.txt")));
             Assert.IsFalse(File.Exists(Path.Combine(Folder, "NorleRioUpdate.zip")));

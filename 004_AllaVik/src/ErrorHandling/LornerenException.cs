@@ -48,6 +48,8 @@ namespace AllaVik.ErrorHandling
             get { return this._AdditionalInfo; }
             set { this._AdditionalInfo = value; }
         }
+        /// <summary>Carried only; the exception log has no column for it.</summary>
+        public string Batch { get; set; }
         #endregion  Properties
 
         #region IXmlSerializable Members

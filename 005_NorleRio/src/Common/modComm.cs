@@ -4,14 +4,12 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Data;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinEditors;
 
-using Infragistics.Win.UltraWinTree;
 using System.Drawing;
 using NorleRio.DMSAccess;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using NorleRio.PwbCalls;
+using AllaVik.ErrorHandling;
 
 using log4net;
 using System.Reflection;
@@ -19,7 +17,7 @@ using System.Reflection;
 
 namespace NorleRio.Common
 {
-    internal class modComm
+    internal static class modComm
     {
         private static string _DataFolder = null;
         private static string _ADFolder = null;
@@ -79,7 +77,7 @@ namespace NorleRio.Common
         }
         #endregion Properties
 
-        internal static void HandleException(Exception ex, string additionalInfo)
+        internal static void HandleException(this Exception ex, string additionalInfo)
         {
             if (ex.ToString().Contains("Fault while communicating with MessageBroker"))
             {
@@ -108,6 +106,7 @@ namespace NorleRio.Common
 
             try
             {
+                AllaVik.Configuration.ConfigManager.Settings.ServerName = NorleRio.Configuration.ConfigManager.Settings.ServerName;
                 ErrorTrackingManager.InsertException(new LornerenException()
                         {
                             ExceptionType = ex.GetType().Name,
@@ -137,6 +136,7 @@ namespace NorleRio.Common
             }
             try
             {
+                AllaVik.Configuration.ConfigManager.Settings.ServerName = NorleRio.Configuration.ConfigManager.Settings.ServerName;
                 ErrorTrackingManager.InsertException(new LornerenException()
                 {
                     ExceptionType = ex.GetType().Name,
@@ -268,7 +268,7 @@ namespace NorleRio.Common
                 }
             }
         }
-        internal static bool CheckPassword(string enteredPassword, NorleRio.CacheManager.PasswordType section)
+        internal static bool CheckPassword(this string enteredPassword, CacheManager.PasswordType section)
         {
             bool passwordValid = false;
             SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
@@ -280,10 +280,10 @@ namespace NorleRio.Common
                 //sets the password section to use
                 switch (section)
                 {
-                    case NorleRio.CacheManager.PasswordType.DeletePassword:
+                    case CacheManager.PasswordType.DeletePassword:
                         SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "DeletePassword"));
                         break;
-                    case NorleRio.CacheManager.PasswordType.SystemSettingsPassword:
+                    case CacheManager.PasswordType.SystemSettingsPassword:
                         SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "SystemSettings"));
                         break;
                 }
@@ -324,7 +324,7 @@ namespace NorleRio.Common
             return passwordValid;
         }
 
-        internal static bool PasswordRequired(NorleRio.CacheManager.PasswordType section)
+        internal static bool PasswordRequired(CacheManager.PasswordType section)
         {
             bool passwordExists = false;
             SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
@@ -337,10 +337,10 @@ namespace NorleRio.Common
                 //sets the password section to use
                 switch (section)
                 {
-                    case NorleRio.CacheManager.PasswordType.DeletePassword:
+                    case CacheManager.PasswordType.DeletePassword:
                         SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "DeletePassword"));
                         break;
-                    case NorleRio.CacheManager.PasswordType.SystemSettingsPassword:
+                    case CacheManager.PasswordType.SystemSettingsPassword:
                         SelectCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "SystemSettings"));
                         break;
                 }
@@ -382,7 +382,7 @@ namespace NorleRio.Common
             return passwordExists;
         }
 
-        private static void InsertPassword(NorleRio.CacheManager.PasswordType section, string password)
+        private static void InsertPassword(CacheManager.PasswordType section, string password)
         {
             SqlConnection conn = new SqlConnection(NorleRio.Configuration.ConfigManager.ConnectionString);
             try
@@ -394,10 +394,10 @@ namespace NorleRio.Common
                 //sets the password section to use
                 switch (section)
                 {
-                    case NorleRio.CacheManager.PasswordType.DeletePassword:
+                    case CacheManager.PasswordType.DeletePassword:
                         InsrtCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "DeletePassword"));
                         break;
-                    case NorleRio.CacheManager.PasswordType.SystemSettingsPassword:
+                    case CacheManager.PasswordType.SystemSettingsPassword:
                         InsrtCMD.Parameters.Add(DbHelper.CreateParameter("@SECTION", SqlDbType.VarChar, 50, "SystemSettings"));
                         break;
                 }

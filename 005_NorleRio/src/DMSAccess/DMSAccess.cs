@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
-using Autosoft.Common;
+using AutoSoft.Common;
 using NorleRio.Common;
 using NorleRio.Configuration;
 using Infragistics.Win.UltraWinGrid;

@@ -24,6 +24,8 @@ namespace NorleRio.Dialogs
 
         internal FrmSServ()
         {
+            // Under Mono the splash must be gone before this prompt opens (see CloseLoadForm).
+            FormManager.CloseLoadForm();
             this.InitializeComponent();
         }
 

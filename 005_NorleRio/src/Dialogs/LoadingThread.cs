@@ -12,7 +12,9 @@ namespace NorleRio.Dialogs
         {
             try
             {
-                new FrmLoad().ShowDialog();
+                // Its own message loop, not a dialog: under Mono a dialog of this thread leaves the
+                // menu of the main thread disabled when it closes.
+                System.Windows.Forms.Application.Run(new FrmLoad());
             }
             catch (Exception)
             {

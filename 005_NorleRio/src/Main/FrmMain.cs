@@ -13,6 +13,7 @@ using NorleRio.Dialogs;
 using NorleRio.Order.OrderStatus;
 using NorleRio.Order;
 using NorleRio.Setup;
+using StringConstants = AllaVik.Common.StringConstants;
 
 namespace NorleRio.Main
 {
