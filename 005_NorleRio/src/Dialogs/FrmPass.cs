@@ -53,6 +53,7 @@ namespace NorleRio.Dialogs
                     SqlConnection connection = new SqlConnection(ConfigManager.ConnectionString);
                     connection.Open();
                     new SqlCommand("EXECUTE Update_CanSend", connection).ExecuteNonQuery();
+                    connection.Close();
                     this.DialogResult = DialogResult.Yes;
                     this.Close();
                     return;

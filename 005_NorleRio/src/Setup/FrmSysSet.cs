@@ -577,6 +577,7 @@ namespace NorleRio.Setup
             ClientSize = new Size(784, 562);
             Controls.Add(tblForm);
             Icon = (Icon)resources.GetObject("$this.Icon");
+            KeyPreview = true;
             MinimumSize = new Size(800, 600);
             Name = "FrmSysSet";
             Text = "System Settings";
