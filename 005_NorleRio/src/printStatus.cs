@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Printing;
 using NorleRio.Common;
+using NorleRio.Configuration;
 
 namespace NorleRio
 {
@@ -31,10 +34,14 @@ namespace NorleRio
         /// <summary>
         /// These tables are read by column position, not by name. Status rows use columns 4 to 6
         /// and state rows use columns 4 and 5, so a table with fewer columns throws while drawing.
+        /// Line rows, and the line statuses and states read for them, carry the line id in column
+        /// 4, so their columns are one higher.
         /// </summary>
         private DataTable _HeaderStatus = new DataTable();
         private DataTable _HeaderState = new DataTable();
         private DataTable _Lines = new DataTable();
+        private DataTable _LineStatus = new DataTable();
+        private DataTable _LineState = new DataTable();
 
         private int PageNbr = 1;
         /// <summary>
@@ -95,7 +102,7 @@ namespace NorleRio
 
         /// <summary>
         /// PrintPage handler for one page. Exceptions are reported through HandleException and not
-        /// rethrown. HasMorePages is not set here, so the document ends after this page.
+        /// rethrown. ProcessStatus sets HasMorePages while lines remain to be printed.
         /// </summary>
         internal void PrtDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -126,6 +133,18 @@ namespace NorleRio
                 {
                     BottomMargin = e.PageSettings.PaperSize.Height - 25;
                     RightMargin = e.PageSettings.PaperSize.Width - 25;
+                }
+
+                // Mono's printer graphics place text in points (1/72 inch) whatever the page unit,
+                // while this layout is drawn in hundredths of an inch. In points scaled by 0.72, text
+                // and rules land where the layout puts them; the font heights then read in points,
+                // so the rows come out a little closer than in the preview. Every page gets the same
+                // graphics, so the scale is set anew rather than added.
+                if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.ResetTransform();
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
                 }
 
                 // The line counter is a field passed by ref so that its value carries over from
@@ -191,26 +210,196 @@ namespace NorleRio
             // Only the first page gets the title, header fields and the status/state tables.
             if (PageNbr == 1) {PrintPageHeader(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos);}
 
-            // The footer sets xPos back to the left margin and yPos to _FooterYPos before
-            // PrintLines is called.
+            // The lines follow the header on the first page and start at the top margin on the
+            // pages after it.
+            PrintLines(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, ref x);
+
             PrintPageFooter(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos);
 
-            PrintLines(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, ref x);
+            if (e.HasMorePages)
+            {
+                PageNbr++;
+            }
+            else
+            {
+                // As in printOrder, a later Print or Preview starts again from the first line, page 1
+                // and the printer layout.
+                Preview = false;
+                x = 0;
+                PageNbr = 1;
+            }
         }
 
+        /// <summary>
+        /// Prints the Lines rows from row x on, each with its statuses and states, as far as they fit
+        /// above the footer rule. A line that does not fit starts the next page, where x resumes. The
+        /// first line of a page is printed whatever its length, so that the pages come to an end.
+        /// </summary>
         private void PrintLines(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x)
         {
             Font font = null;
             int FontHeight = 0;
             StringBuilder Indent = new StringBuilder();
+            int FirstLine = x;
+            int NbrLines = 0;
+            string LineId = string.Empty;
 
             font = new Font(PRINT_FONT, Detail_Font_Size);
 
             if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+
+            // The statuses and states of all the lines are read as the first page starts.
+            if (x == 0) { LookupLineStatus(); }
+
+            xPos = LeftMargin;
+            e.HasMorePages = false;
+            for (int i = FirstLine; i <= _Lines.Rows.Count - 1; i++)
+            {
+                LineId = _Lines.Rows[i][4].ToString().Trim();
+                // Five rows of details, the status and state headings with their rows, and a gap.
+                NbrLines = 8 + Line_Rows(_LineStatus, LineId).Count + Line_Rows(_LineState, LineId).Count;
+                if (i > FirstLine && yPos + (NbrLines * FontHeight) > _FooterYPos)
+                {
+                    e.HasMorePages = true;
+                    break;
+                }
+                Print_Line_Details(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, ref x, i, LineId, ref Indent);
+            }
         }
 
+        /// <summary>
+        /// Draws row z of Lines in the header's columns (labels bold, values regular), then the
+        /// line's statuses and states under their headings. Everything is indented four spaces for
+        /// each level below a top line: "1,2" is a child of line "1". x moves past the line.
+        /// </summary>
         private void Print_Line_Details(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x, int z, string LineId, ref StringBuilder Indent)
         {
+            Font font = null;
+            int FontHeight = 0;
+            StringBuilder LineHeader = null;
+            DataRow Line = _Lines.Rows[z];
+
+            font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
+            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+
+            Indent = new StringBuilder(string.Empty.PadRight((LineId.Split(',').Length - 1) * 4));
+
+            // Columns: [4] line id, [5] line number, [6] quantity, [7] customer name, [8] comments,
+            // [9] item, [10] supplier item, [11] warehouse, [12] RO number, [13] description,
+            // [16] net price, [17] retail price, [18] reason code.
+            Print_Line_Row(e, ref yPos, xPos, Indent, "Line ID:", LineId, "Item ID:", Line[9].ToString(), "Order Qty:", Line[6].ToString());
+            Print_Line_Row(e, ref yPos, xPos, Indent, "Line Number:", Line[5].ToString(), "Supplier Item ID:", Line[10].ToString(), "Net Price:", string.Format("{0:0.00}", Line[16]));
+            Print_Line_Row(e, ref yPos, xPos, Indent, "RO Number:", Line[12].ToString(), "Warehouse:", Line[11].ToString(), "Retail Price:", string.Format("{0:0.00}", Line[17]));
+            // Description and customer name may take 50 characters, so these rows have no middle
+            // column.
+            Print_Line_Row(e, ref yPos, xPos, Indent, "Description:", Line[13].ToString(), string.Empty, string.Empty, "Reason Code:", Line[18].ToString());
+            Print_Line_Row(e, ref yPos, xPos, Indent, "Customer Name:", Line[7].ToString(), string.Empty, string.Empty, "Comments:", Line[8].ToString());
+
+            LineHeader = new StringBuilder(Indent.ToString());
+            LineHeader.Append("Status Type".PadRight(15));
+            LineHeader.Append("Status Code".PadRight(30));
+            LineHeader.Append("Status Text".PadRight(50));
+            e.Graphics.DrawString(LineHeader.ToString(), font, Brushes.Black, xPos, yPos, new StringFormat());
+            yPos = yPos + FontHeight;
+            foreach (DataRow StatusLine in Line_Rows(_LineStatus, LineId))
+            {
+                Print_Line_Status(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, StatusLine, Indent);
+            }
+
+            LineHeader = new StringBuilder(Indent.ToString());
+            LineHeader.Append("State Date/Time".PadRight(30));
+            LineHeader.Append("State Type".PadRight(15));
+            e.Graphics.DrawString(LineHeader.ToString(), font, Brushes.Black, xPos, yPos, new StringFormat());
+            yPos = yPos + FontHeight;
+            foreach (DataRow StateLine in Line_Rows(_LineState, LineId))
+            {
+                Print_Line_State(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, StateLine, Indent);
+            }
+
+            // A blank row separates one line from the next.
+            yPos = yPos + FontHeight;
+            x = z + 1;
+        }
+
+        /// <summary>
+        /// Draws one row of up to three labels and values after the indent, in the columns of the
+        /// header part: labels right-aligned to columns 20, 70 and 115, values from columns 21 and 72
+        /// and right-aligned in columns 118 to 128.
+        /// </summary>
+        private void Print_Line_Row(PrintPageEventArgs e, ref int yPos, int xPos, StringBuilder Indent, string Label1, string Value1, string Label2, string Value2, string Label3, string Value3)
+        {
+            Font font = null;
+            int FontHeight = 0;
+            StringBuilder LineData = null;
+            StringBuilder DisplayLine = null;
+
+            font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
+            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+
+            LineData = new StringBuilder(Indent.ToString());
+            LineData.Append(Label1.PadLeft(20));
+            LineData.Append(string.Empty.PadRight(30));
+            LineData.Append(Label2.PadLeft(20));
+            LineData.Append(string.Empty.PadRight(25));
+            LineData.Append(Label3.PadLeft(20));
+            e.Graphics.DrawString(LineData.ToString(), font, Brushes.Black, xPos, yPos, new StringFormat());
+            font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Regular));
+            DisplayLine = new StringBuilder(Indent.ToString());
+            DisplayLine.Append(string.Empty.PadRight(21));
+            DisplayLine.Append(Value1.Trim().PadRight(51));
+            DisplayLine.Append(Value2.Trim().PadRight(46));
+            DisplayLine.Append(Value3.Trim().PadLeft(11));
+            e.Graphics.DrawString(DisplayLine.ToString(), font, Brushes.Black, xPos, yPos, new StringFormat());
+            yPos = yPos + FontHeight;
+        }
+
+        /// <summary>
+        /// The rows of a line status or state table that belong to the line (line id in column 4).
+        /// </summary>
+        private List<DataRow> Line_Rows(DataTable Table, string LineId)
+        {
+            List<DataRow> Rows = new List<DataRow>();
+
+            foreach (DataRow Row in Table.Rows)
+            {
+                if (Row[4].ToString().Trim() == LineId) { Rows.Add(Row); }
+            }
+            return Rows;
+        }
+
+        /// <summary>
+        /// Reads the statuses and states of all the order's lines, for the update and generation
+        /// dates of the Lines rows ([0] and [1]), the order number and the dealer's parts code.
+        /// </summary>
+        private void LookupLineStatus()
+        {
+            _LineStatus = new DataTable();
+            _LineState = new DataTable();
+            if (_Lines.Rows.Count == 0) { return; }
+
+            SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
+            try
+            {
+                conn.Open();
+                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatments.Select.OS_Lines_Status, conn);
+                cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.UpdateDate, SqlDbType.DateTime, 0, _Lines.Rows[0][0]));
+                cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerOrderNumber, SqlDbType.VarChar, 20, _OrderNumber));
+                cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode));
+                cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.GenerationDate, SqlDbType.DateTime, 0, _Lines.Rows[0][1]));
+                SqlDataAdapter da = new SqlDataAdapter(cmd);
+                da.Fill(_LineStatus);
+                cmd.CommandText = SqlConstants.SqlStatments.Select.OS_Lines_State;
+                da.Fill(_LineState);
+            }
+            catch (Exception ex)
+            {
+                modComm.HandleException(ex, "Print Order Status");
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
         }
 
         /// <summary>
