@@ -312,6 +312,7 @@ namespace NorleRio.DMSAccess
                     // so the loop runs for i = 0..1 and adds "C:\ad\". Without a trailing
                     // backslash, "C:\ad\data" gives only "C:\".
                     string[] dataPath = _Data.Split('\\');
+                    _AD = string.Empty;
                     for (int i = 0; i <= dataPath.Length - 3; i++)
                     {
                         _AD += dataPath[i] + @"\";
@@ -1517,7 +1518,7 @@ namespace NorleRio.DMSAccess
                         appTable.FidPut(string.Empty.PadRight(1),"ALPH");
                         appTable.FidPut(string.Empty.PadRight(1),"LP");
                         appTable.FidPut(string.Empty.PadRight(1),"LB");
-                        appTable.FidPut(_SourceNumber.ToString(CultureInfo.InvariantCulture).PadRight(1),"SCRN");
+                        appTable.FidPut(_SourceNumber.ToString(CultureInfo.InvariantCulture).PadRight(1),"SRCN");
                         appTable.FidPut(month.PadLeft(2, '0'), "MO");
                         appTable.FidPut(day.PadLeft(2, '0'), "DAY");
                         appTable.FidPut(year.PadLeft(2, '0'), "YR");

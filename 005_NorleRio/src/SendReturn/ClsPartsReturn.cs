@@ -253,7 +253,7 @@ namespace NorleRio.SendReturn {
             void CreateFile() {
                 // The return number becomes the file name, so it also sets the name written into
                 // the XML fileName attribute.
-                StringBuilder file = new StringBuilder(@"\XML\");
+                StringBuilder file = new StringBuilder(Application.StartupPath + @"\XML\");
                 file.Append(ReturnNumber);
                 file.Append(".TXT");
 
