@@ -229,6 +229,8 @@ namespace NorleRio
 					RightMargin = e.PageSettings.PaperSize.Width - 25;
 				}
 
+				modComm.MatchPrinterUnits(sender, e);
+
 				// LinesPrinted goes in as the "x" ref and carries the index of the next parts row
 				// from one PrintPage call to the next. It goes back to 0 only after the last page.
 				ProcessStatus(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref j, ref i, ref LinesPrinted);

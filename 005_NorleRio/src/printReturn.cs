@@ -142,6 +142,8 @@ namespace NorleRio
                 }
 
                 // The arguments are passed in the order left, bottom, top, right, while
+                modComm.MatchPrinterUnits(sender, e);
+
                 // ProcessStatus declares left, right, top, bottom. Inside ProcessStatus,
                 // "RightMargin" therefore holds the bottom edge and "BottomMargin" holds the right
                 // edge.

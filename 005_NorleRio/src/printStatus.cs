@@ -135,17 +135,7 @@ namespace NorleRio
                     RightMargin = e.PageSettings.PaperSize.Width - 25;
                 }
 
-                // Mono's printer graphics place text in points (1/72 inch) whatever the page unit,
-                // while this layout is drawn in hundredths of an inch. In points scaled by 0.72, text
-                // and rules land where the layout puts them; the font heights then read in points,
-                // so the rows come out a little closer than in the preview. Every page gets the same
-                // graphics, so the scale is set anew rather than added.
-                if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
-                {
-                    e.Graphics.PageUnit = GraphicsUnit.Point;
-                    e.Graphics.ResetTransform();
-                    e.Graphics.ScaleTransform(0.72f, 0.72f);
-                }
+                modComm.MatchPrinterUnits(sender, e);
 
                 // The line counter is a field passed by ref so that its value carries over from
                 // one page event to the next.

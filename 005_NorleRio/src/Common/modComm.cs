@@ -77,6 +77,23 @@ namespace NorleRio.Common
         }
         #endregion Properties
 
+        /// <summary>
+        /// Mono's printer graphics place text in points (1/72 inch) whatever the page unit, while
+        /// the print layouts are drawn in hundredths of an inch. In points scaled by 0.72, text and
+        /// rules land where the layout puts them; the font heights then read in points, so the rows
+        /// come out a little closer than in the preview. Every page gets the same graphics, so the
+        /// scale is set anew rather than added.
+        /// </summary>
+        internal static void MatchPrinterUnits(object printDocument, PrintPageEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)printDocument).PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
+        }
+
         internal static void HandleException(this Exception ex, string additionalInfo)
         {
             if (ex.ToString().Contains("Fault while communicating with MessageBroker"))
