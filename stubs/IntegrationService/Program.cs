@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Dispatcher;
 using CarrierPigeon.WebServiceClients;
 using CarrierPigeon.WebServiceClients.Paths;
 
@@ -51,15 +52,42 @@ namespace IntegrationService
             var elements = basic.CreateBindingElements();
             var text = elements.Find<TextMessageEncodingBindingElement>();
             elements[elements.IndexOf(text)] = new PlainOrGZipEncodingBindingElement(text);
+            // Each answer closes its connection: under Mono a connection kept after a fault loses
+            // the answer to the next request sent on it.
+            elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
             var binding = new CustomBinding(elements);
 
-            // One host a path: Mono's WCF serves only the first of several listen addresses on one
-            // port within a host.
-            foreach (string path in paths)
+            // One host for all the paths: Mono's WCF serves only the first of several listen
+            // addresses on one port within a host, and a host a path keeps a pool thread each, so
+            // the first requests wait for the pool to grow. The host listens at the root and takes
+            // the requests sent to the paths of the table.
+            var serviceHost = new ServiceHost(service);
+            serviceHost.AddServiceEndpoint(typeof(VeltarioService), binding, baseAddress + "/");
+            serviceHost.Open();
+            foreach (ChannelDispatcher channel in serviceHost.ChannelDispatchers)
+                foreach (EndpointDispatcher endpoint in channel.Endpoints)
+                    endpoint.AddressFilter = new PathFilter(paths);
+        }
+
+        /// <summary>Takes a message sent to one of the paths.</summary>
+        class PathFilter : MessageFilter
+        {
+            readonly System.Collections.Generic.List<string> paths;
+
+            public PathFilter(System.Collections.Generic.List<string> paths)
             {
-                var serviceHost = new ServiceHost(service);
-                serviceHost.AddServiceEndpoint(typeof(VeltarioService), binding, baseAddress + path);
-                serviceHost.Open();
+                this.paths = paths;
+            }
+
+            public override bool Match(Message message)
+            {
+                return message.Headers.To != null && paths.Contains(message.Headers.To.AbsolutePath);
+            }
+
+            public override bool Match(MessageBuffer buffer)
+            {
+                using (Message message = buffer.CreateMessage())
+                    return Match(message);
             }
         }
 
