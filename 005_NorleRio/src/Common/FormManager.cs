@@ -75,6 +75,27 @@ namespace NorleRio.Common {
             CacheManager.RemoveDynamicData("SHOWWAITFORM");
         }
 
+        /// <summary>
+        /// Shows the wait box on a worker (WaitingThread) while the work runs on this thread, and
+        /// returns, or throws, only after the box has gone: under Mono a dialog opened over it
+        /// disables it, and it then ignores its Close.
+        /// </summary>
+        internal static void ShowWaitFormWhile(System.Action work) {
+            WaitingThread wait = new WaitingThread();
+            wait.DoWork += wait.ShowWaitingForm;
+            CacheManager.AddDynamicData("SHOWWAITFORM", true);
+            wait.RunWorkerAsync();
+            try {
+                work();
+            } finally {
+                CloseWaitForm();
+                for (int i = 0; i < 100 && wait.IsBusy; i++) {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+        }
+
         /// <summary>Opens the help on the topic of the form.</summary>
         internal static void ShowAutoSoftHelp(string formName) {
             Help.ShowHelp(MainForm, "NorleRio.chm", HelpNavigator.KeywordIndex, formName);

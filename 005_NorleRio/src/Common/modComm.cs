@@ -517,6 +517,25 @@ namespace NorleRio.Common
         }
 
 
+        /// <summary>
+        /// Runs calls of DMSAccess in an AppDomain "Read DMS Files" of their own, as the readers
+        /// here do: DMSAccess keeps the last folders and part in statics.
+        /// </summary>
+        internal static T ReadDMS<T>(Func<DMSAccess.DMSAccess, T> call)
+        {
+            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
+            try
+            {
+                DMSAccess.DMSAccess dms = (DMSAccess.DMSAccess)domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
+                                                                  "NorleRio.DMSAccess.DMSAccess");
+                return call(dms);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
         internal static string GetAcctNum()
         {
             string acctNum = null;

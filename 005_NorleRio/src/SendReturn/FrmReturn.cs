@@ -3,7 +3,6 @@ namespace NorleRio.SendReturn
     using Infragistics.Win.UltraWinGrid;
     using NorleRio.Common;
     using NorleRio.Configuration;
-    using NorleRio.Dialogs;
     using NorleRio.Services;
     using System;
     using System.Collections.Generic;
@@ -13,8 +12,6 @@ namespace NorleRio.SendReturn
     using System.Drawing;
     using System.Drawing.Printing;
     using System.IO;
-    using System.Reflection;
-    using System.Threading;
     using System.Windows.Forms;
     using System.Xml;
     using www.gartera.com.integration.selderel;
@@ -128,7 +125,7 @@ namespace NorleRio.SendReturn
             }
             txtReturnNum.Text = CacheManager.ReturnNum;
 
-            DataTable documents = ReadDMS(dms => dms.GetReturnList());
+            DataTable documents = modComm.ReadDMS(dms => dms.GetReturnList());
             foreach (DataRow document in documents.Rows)
             {
                 cboDMSReturn.Items.Add(document["DocNum"].ToString());
@@ -206,7 +203,7 @@ namespace NorleRio.SendReturn
             try
             {
                 string docNum = cboDMSReturn.SelectedItem.ToString();
-                _Lines = ReadDMS(dms => dms.GetReturnInfo(docNum));
+                _Lines = modComm.ReadDMS(dms => dms.GetReturnInfo(docNum));
                 CacheManager.DMSReturnNum = docNum;
                 ShowLines();
             }
@@ -319,7 +316,7 @@ namespace NorleRio.SendReturn
             {
                 string docNum = CacheManager.DMSReturnNum;
                 DataTable lines = _Lines;
-                ReadDMS(dms => { dms.UpdateAprtf(lines, docNum); return true; });
+                modComm.ReadDMS(dms => { dms.UpdateAprtf(lines, docNum); return true; });
                 ReadReturn();
                 ShowLines();
             }
@@ -359,28 +356,13 @@ namespace NorleRio.SendReturn
             if (!SaveReturn()) return;
 
             SendPartResponse response = null;
-            Exception failure = null;
-            // The wait box runs on the worker; this thread shows nothing until it has gone, as
-            // Mono's forms fail when two threads paint at once.
-            ManualResetEvent waitClosed = new ManualResetEvent(false);
-            CacheManager.AddDynamicData("SHOWWAITFORM", true);
-            WaitingThread thread = new WaitingThread();
-            thread.DoWork += new DoWorkEventHandler(thread.ShowWaitingForm);
-            thread.DoWork += (worker, args) => waitClosed.Set();
-            thread.RunWorkerAsync();
             try
             {
-                response = new LornerenWCFReturn().SendPartsReturn(CreateRequest(partsReturn));
+                FormManager.ShowWaitFormWhile(() => response = new LornerenWCFReturn().SendPartsReturn(CreateRequest(partsReturn)));
             }
             catch (Exception ex)
             {
-                failure = ex;
-            }
-            FormManager.CloseWaitForm();
-            waitClosed.WaitOne();
-            if (failure != null)
-            {
-                modComm.HandleException(failure, "Send Return");
+                modComm.HandleException(ex, "Send Return");
                 return;
             }
 
@@ -548,25 +530,6 @@ namespace NorleRio.SendReturn
         private static string ShortDate(object date)
         {
             return date == DBNull.Value ? string.Empty : Convert.ToDateTime(date).ToShortDateString();
-        }
-
-        /// <summary>
-        /// Runs a call of DMSAccess in its own AppDomain, as modComm does: DMSAccess keeps its
-        /// folders in statics that a second call in one domain would add to.
-        /// </summary>
-        private static T ReadDMS<T>(Func<DMSAccess.DMSAccess, T> call)
-        {
-            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
-            try
-            {
-                DMSAccess.DMSAccess dms = (DMSAccess.DMSAccess) domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
-                                                                  "NorleRio.DMSAccess.DMSAccess");
-                return call(dms);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
         }
 
         /// <summary>The line table as DMSAccess.GetReturnInfo gives it, which printReturn reads by column index.</summary>

@@ -6,7 +6,6 @@ namespace NorleRio.Setup
     using System.Data;
     using System.Data.SqlClient;
     using System.Drawing;
-    using System.Reflection;
     using System.Windows.Forms;
 
     /// <summary>
@@ -60,12 +59,9 @@ namespace NorleRio.Setup
         /// </summary>
         private void LookupSources()
         {
-            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
             try
             {
-                NorleRio.DMSAccess.DMSAccess dms = (NorleRio.DMSAccess.DMSAccess)domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
-                                                                  "NorleRio.DMSAccess.DMSAccess");
-                foreach (DataRow source in dms.GetSources().Rows)
+                foreach (DataRow source in modComm.ReadDMS(dms => dms.GetSources()).Rows)
                 {
                     this.cboSource.Items.Add(source[0].ToString());
                 }
@@ -73,10 +69,6 @@ namespace NorleRio.Setup
             catch (Exception exception)
             {
                 exception.HandleException("Dealer Sources");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
             }
         }
 

@@ -6,14 +6,11 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using NorleRio.Common;
 using NorleRio.Configuration;
-using NorleRio.Dialogs;
 using NorleRio.Services;
 using www.gartera.com.integration.selderel;
 
@@ -112,14 +109,15 @@ namespace NorleRio.Order.SendOrder
         private void LoadPOList()
         {
             cboPONumber.Items.Clear();
-            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
             try
             {
-                DMSAccess.DMSAccess dms = (DMSAccess.DMSAccess)domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
-                                                                  "NorleRio.DMSAccess.DMSAccess");
-                dms.GetPOList();
-                _PODataSet = dms.DSPODATASET;
-                foreach (DataRow row in dms.PONUMS.Rows)
+                DataTable poNumbers = modComm.ReadDMS(dms =>
+                {
+                    dms.GetPOList();
+                    _PODataSet = dms.DSPODATASET;
+                    return dms.PONUMS;
+                });
+                foreach (DataRow row in poNumbers.Rows)
                 {
                     cboPONumber.Items.Add(row["OrderNum"].ToString());
                 }
@@ -127,10 +125,6 @@ namespace NorleRio.Order.SendOrder
             catch (Exception ex)
             {
                 modComm.HandleException(ex, "Get_PO_List");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
             }
             EnableButtons();
         }
@@ -203,73 +197,74 @@ namespace NorleRio.Order.SendOrder
         private void BtnAddPartClick(object sender, EventArgs e)
         {
             string partNum = txtPartNumber.Text.Trim();
-            AppDomain domain = AppDomain.CreateDomain("Read DMS Files");
             try
             {
-                DMSAccess.DMSAccess dms = (DMSAccess.DMSAccess)domain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName,
-                                                                  "NorleRio.DMSAccess.DMSAccess");
-                if (!dms.ValidatePart(partNum))
+                bool onTape = modComm.ReadDMS(dms =>
+                {
+                    if (!dms.ValidatePart(partNum))
+                    {
+                        return false;
+                    }
+                    dms.GetPartData(partNum);
+
+                    // Bin, shelf and drawer joined and cut to six characters, as GetPOList shows them.
+                    string bin = dms.BIN + dms.SHELF + dms.DRAWER;
+                    if (bin.Length > 6)
+                    {
+                        bin = bin.Substring(0, 6);
+                    }
+                    DataRow line = _PartsTable.NewRow();
+                    line["Part Number"] = dms.PN;
+                    line["Order Quantity"] = "1";
+                    line["Description"] = dms.DESC;
+                    line["Bin"] = bin;
+                    line["Name"] = string.Empty;
+                    line["RONum"] = string.Empty;
+                    line["PONumber"] = cboPONumber.Text;
+                    line["RowChanged"] = true;
+                    line["Original Quantity"] = "0";
+                    _PartsTable.Rows.Add(line);
+
+                    DateTime today = DateTime.Today;
+                    DataRow part = CacheManager.PartsOrderTable.NewRow();
+                    part["PO"] = cboPONumber.Text;
+                    part["PN"] = dms.PN;
+                    part["GRP"] = dms.CATGRPNO;
+                    part["MO"] = today.Month;
+                    part["DAY"] = today.Day;
+                    part["YR"] = today.ToString("yy", CultureInfo.InvariantCulture);
+                    part["JDT"] = modComm.JulianDate(today);
+                    part["GMRIM"] = dms.RIMID;
+                    part["OEMMIN"] = dms.OEMMIN;
+                    part["OEMMAX"] = dms.OEMMAX;
+                    part["OEMFDT"] = dms.OEMFDT;
+                    part["MYF"] = dms.MODYEARFROM;
+                    part["MYT"] = dms.MODYEARTO;
+                    part["DES"] = dms.DESC;
+                    part["COST"] = dms.COST;
+                    part["TRAD"] = dms.TRADE;
+                    part["LIST"] = dms.LIST;
+                    part["BIN"] = dms.BIN;
+                    part["SHLF"] = dms.SHELF;
+                    part["DRW"] = dms.DRAWER;
+                    part["TARG"] = dms.TARG;
+                    part["BIN2"] = dms.BIN2;
+                    part["SHLF2"] = dms.SHELF2;
+                    part["DRW2"] = dms.DRAWER2;
+                    CacheManager.PartsOrderTable.Rows.Add(part);
+                    return true;
+                });
+                if (!onTape)
                 {
                     FormManager.ShowMessageDialog("Invalid Part", true, false, "Part " + partNum + " is not on the price tape.", this);
                     return;
                 }
-                dms.GetPartData(partNum);
-
-                // Bin, shelf and drawer joined and cut to six characters, as GetPOList shows them.
-                string bin = dms.BIN + dms.SHELF + dms.DRAWER;
-                if (bin.Length > 6)
-                {
-                    bin = bin.Substring(0, 6);
-                }
-                DataRow line = _PartsTable.NewRow();
-                line["Part Number"] = dms.PN;
-                line["Order Quantity"] = "1";
-                line["Description"] = dms.DESC;
-                line["Bin"] = bin;
-                line["Name"] = string.Empty;
-                line["RONum"] = string.Empty;
-                line["PONumber"] = cboPONumber.Text;
-                line["RowChanged"] = true;
-                line["Original Quantity"] = "0";
-                _PartsTable.Rows.Add(line);
-
-                DateTime today = DateTime.Today;
-                DataRow part = CacheManager.PartsOrderTable.NewRow();
-                part["PO"] = cboPONumber.Text;
-                part["PN"] = dms.PN;
-                part["GRP"] = dms.CATGRPNO;
-                part["MO"] = today.Month;
-                part["DAY"] = today.Day;
-                part["YR"] = today.ToString("yy", CultureInfo.InvariantCulture);
-                part["JDT"] = modComm.JulianDate(today);
-                part["GMRIM"] = dms.RIMID;
-                part["OEMMIN"] = dms.OEMMIN;
-                part["OEMMAX"] = dms.OEMMAX;
-                part["OEMFDT"] = dms.OEMFDT;
-                part["MYF"] = dms.MODYEARFROM;
-                part["MYT"] = dms.MODYEARTO;
-                part["DES"] = dms.DESC;
-                part["COST"] = dms.COST;
-                part["TRAD"] = dms.TRADE;
-                part["LIST"] = dms.LIST;
-                part["BIN"] = dms.BIN;
-                part["SHLF"] = dms.SHELF;
-                part["DRW"] = dms.DRAWER;
-                part["TARG"] = dms.TARG;
-                part["BIN2"] = dms.BIN2;
-                part["SHLF2"] = dms.SHELF2;
-                part["DRW2"] = dms.DRAWER2;
-                CacheManager.PartsOrderTable.Rows.Add(part);
                 _RowsAdded = true;
                 txtPartNumber.Text = string.Empty;
             }
             catch (Exception ex)
             {
                 modComm.HandleException(ex, "Add Part");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
             }
             EnableButtons();
         }
@@ -313,22 +308,16 @@ namespace NorleRio.Order.SendOrder
                                              row["Name"].ToString().Trim(), row["Bin"].ToString(), row["RONum"].ToString());
             }
 
-            SendPartResponse response;
-            WaitingThread wait = new WaitingThread();
-            wait.DoWork += wait.ShowWaitingForm;
-            CacheManager.AddDynamicData("SHOWWAITFORM", true);
-            wait.RunWorkerAsync();
+            SendPartResponse response = null;
             try
             {
-                response = new LornerenWCFOrder().SendPartsOrder(CreateRequest(order.Request));
+                FormManager.ShowWaitFormWhile(() => response = new LornerenWCFOrder().SendPartsOrder(CreateRequest(order.Request)));
             }
             catch (Exception ex)
             {
-                CloseWaitForm(wait);
                 modComm.HandleException(ex, "Send Order");
                 return;
             }
-            CloseWaitForm(wait);
 
             SaveOrder(order.Request);
             ugPartGrid.ReadOnly = true;
@@ -342,20 +331,6 @@ namespace NorleRio.Order.SendOrder
                 }
             }
             FormManager.ShowMessageDialog("Order Sent", false, true, answer.ToString(), this);
-        }
-
-        /// <summary>
-        /// Ends the wait box and waits until it has gone before a dialog opens: under Mono a dialog
-        /// disables the box, which then ignores its Close.
-        /// </summary>
-        private static void CloseWaitForm(WaitingThread wait)
-        {
-            FormManager.CloseWaitForm();
-            for (int i = 0; i < 100 && wait.IsBusy; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         /// <summary>
