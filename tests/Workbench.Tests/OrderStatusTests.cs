@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -96,10 +95,10 @@ namespace Workbench.Tests
             {
                 Thread.Sleep(500);
                 pdf = Directory.GetFiles(pdfFolder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= printed)
-                    .FirstOrDefault(f => PdfText("-layout", f).Contains("ACK-900912"));
+                    .FirstOrDefault(f => Pdf.Text("-layout", f).Contains("ACK-900912"));
             }
             Assert.IsNotNull(pdf, "no print of the order in " + pdfFolder);
-            string[] pages = PdfText("-layout", pdf).Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+            string[] pages = Pdf.Text("-layout", pdf).Split('\f').Where(p => p.Trim().Length > 0).ToArray();
             Assert.GreaterOrEqual(pages.Length, 2);
             StringAssert.Contains("Lorneren Order Status", pages[0]);
             for (int i = 0; i < pages.Length; i++)
@@ -113,7 +112,7 @@ namespace Workbench.Tests
             Assert.AreEqual(14, Regex.Matches(all, @"12/02/2026 14:00:00\s+SHIPPED").Count);
             StringAssert.IsMatch(@"Item ID:\s+PART-", pages[1], "the lines run on to the next page");
             // Each page is laid out alike: its footer is where the first page has it.
-            var footers = Regex.Matches(PdfText("-bbox", pdf), @"yMin=""([0-9]+)[0-9.]*""[^>]*>No\.<").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+            var footers = Regex.Matches(Pdf.Text("-bbox", pdf), @"yMin=""([0-9]+)[0-9.]*""[^>]*>No\.<").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
             Assert.AreEqual(pages.Length, footers.Length);
             Assert.AreEqual(1, footers.Distinct().Count(), string.Join(", ", footers));
         }
@@ -212,17 +211,6 @@ namespace Workbench.Tests
         {
             foreach (string table in Tables)
                 Db.Exec("DELETE FROM " + table + " WHERE DealerCode = @p0 AND DealerOrderNumber = @p1", Dealer, order);
-        }
-
-        private static string PdfText(string option, string file)
-        {
-            var pdftotext = new ProcessStartInfo("pdftotext", option + " \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process process = Process.Start(pdftotext))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -143,7 +142,7 @@ namespace Workbench.Tests
             {
                 Thread.Sleep(500);
                 text = (Directory.Exists(printed) ? Directory.GetFiles(printed, "*.pdf") : new string[0])
-                    .Where(f => File.GetLastWriteTime(f) >= start).Select(PdfText)
+                    .Where(f => File.GetLastWriteTime(f) >= start).Select(f => Pdf.Text("-layout", f))
                     .FirstOrDefault(t => t.Contains("NorleRio Order") && t.Contains("Order Number: 100002"));
             }
             Assert.IsNotNull(text, "no printed order in " + printed);
@@ -265,17 +264,6 @@ namespace Workbench.Tests
             string folder = "/tmp/norlerio/integration/" + PartsCode;
             return (Directory.Exists(folder) ? Directory.GetFiles(folder, "PartsOrder-*.xml") : new string[0])
                 .OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Substring("PartsOrder-".Length))).ToArray();
-        }
-
-        private static string PdfText(string file)
-        {
-            using (Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + file + "\" -")
-                   { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
-            {
-                string text = pdftotext.StandardOutput.ReadToEnd();
-                pdftotext.WaitForExit();
-                return text;
-            }
         }
     }
 }
