@@ -94,6 +94,30 @@ namespace NorleRio.Common
             }
         }
 
+        /// <summary>
+        /// Prints a document that a printer's PrintOrPreview gave (none when there is nothing to
+        /// print) with that printer's page handler, or shows it in a preview over the screen's
+        /// working area (Maximized is not honoured without a window manager).
+        /// </summary>
+        internal static void PrintOrShow(PrintDocument document, PrintPageEventHandler printPage, PrintPreview option, System.Windows.Forms.Form owner)
+        {
+            if (document == null)
+                return;
+            document.PrintPage += printPage;
+            if (option == PrintPreview.Print)
+            {
+                document.Print();
+                return;
+            }
+            using (var preview = new System.Windows.Forms.PrintPreviewDialog())
+            {
+                preview.Document = document;
+                preview.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+                preview.Bounds = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
+                preview.ShowDialog(owner);
+            }
+        }
+
         internal static void HandleException(this Exception ex, string additionalInfo)
         {
             if (ex.ToString().Contains("Fault while communicating with MessageBroker"))

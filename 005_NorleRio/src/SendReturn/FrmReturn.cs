@@ -10,7 +10,6 @@ namespace NorleRio.SendReturn
     using System.Data;
     using System.Data.SqlClient;
     using System.Drawing;
-    using System.Drawing.Printing;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml;
@@ -425,24 +424,9 @@ namespace NorleRio.SendReturn
             print.AuthorizationNum = txtAuthNum.Text.Trim();
             print.HeaderNotes = txtNotes.Text.Trim();
             print.PartsList = _Lines;
-            PrintDocument document = print.PrintOrPreview(option);
-            if (document == null) return;
-            document.PrintPage += new PrintPageEventHandler(print.PrtDoc_PrintPage);
             try
             {
-                if (option == modComm.PrintPreview.Print)
-                {
-                    document.Print();
-                }
-                else
-                {
-                    using (PrintPreviewDialog preview = new PrintPreviewDialog())
-                    {
-                        preview.Document = document;
-                        preview.Bounds = this.Bounds;
-                        preview.ShowDialog(this);
-                    }
-                }
+                modComm.PrintOrShow(print.PrintOrPreview(option), print.PrtDoc_PrintPage, option, this);
             }
             catch (Exception ex)
             {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using NorleRio.Common;
@@ -229,7 +228,6 @@ namespace NorleRio.Order.OrderStatus
         private void PrintStatus(modComm.PrintPreview option)
         {
             printStatus status = new printStatus();
-            PrintDocument doc = null;
 
             status.DocumentDateTime = txtDocumentDateTime.Text;
             status.DocumentID = txtDocumentID.Text;
@@ -250,23 +248,7 @@ namespace NorleRio.Order.OrderStatus
             status.Lines = new DataTable();
             if (_Header.Rows.Count > 0) FillLines(status.Lines, true);
 
-            doc = status.PrintOrPreview(option);
-            if (doc == null) return;
-
-            doc.PrintPage += new PrintPageEventHandler(status.PrtDoc_PrintPage);
-            if (option == modComm.PrintPreview.Print)
-            {
-                doc.Print();
-            }
-            else
-            {
-                using (PrintPreviewDialog preview = new PrintPreviewDialog())
-                {
-                    preview.Document = doc;
-                    preview.Size = Size;
-                    preview.ShowDialog(this);
-                }
-            }
+            modComm.PrintOrShow(status.PrintOrPreview(option), status.PrtDoc_PrintPage, option, this);
         }
         #endregion Methods
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
@@ -445,27 +444,13 @@ namespace NorleRio.Order.SendOrder
         private void BtnPrintClick(object sender, EventArgs e)
         {
             printOrder print = CreatePrint();
-            PrintDocument doc = print.PrintOrPreview(modComm.PrintPreview.Print);
-            if (doc == null)
-                return;
-            doc.PrintPage += print.PrtDoc_PrintPage;
-            doc.Print();
+            modComm.PrintOrShow(print.PrintOrPreview(modComm.PrintPreview.Print), print.PrtDoc_PrintPage, modComm.PrintPreview.Print, this);
         }
 
         private void BtnPreviewClick(object sender, EventArgs e)
         {
             printOrder print = CreatePrint();
-            PrintDocument doc = print.PrintOrPreview(modComm.PrintPreview.Preview);
-            if (doc == null)
-                return;
-            doc.PrintPage += print.PrtDoc_PrintPage;
-            using (PrintPreviewDialog preview = new PrintPreviewDialog())
-            {
-                preview.Document = doc;
-                preview.StartPosition = FormStartPosition.Manual;
-                preview.Bounds = Screen.PrimaryScreen.WorkingArea;
-                preview.ShowDialog(this);
-            }
+            modComm.PrintOrShow(print.PrintOrPreview(modComm.PrintPreview.Preview), print.PrtDoc_PrintPage, modComm.PrintPreview.Preview, this);
         }
 
         /// <summary>
