@@ -58,7 +58,7 @@ namespace NorleRio.Tests
         {
             Db.Exec("DELETE FROM VersionData");
             Db.Exec("INSERT INTO VersionData (AppVer, UpdateUrl) VALUES (@p0, @p1)", "0.0.0.1", "http://localhost:7812/updates/Missing.zip");
-            int reportsBefore = File.ReadAllLines(DealerInfoRecords).Length;
+            int reportsBefore = File.Exists(DealerInfoRecords) ? File.ReadAllLines(DealerInfoRecords).Length : 0;
             string shown = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
