@@ -78,16 +78,21 @@ namespace NorleRio.Common {
         /// <summary>
         /// Shows the wait box on a worker (WaitingThread) while the work runs on this thread, and
         /// returns, or throws, only after the box has gone: under Mono a dialog opened over it
-        /// disables it, and it then ignores its Close.
+        /// disables it, and it then ignores its Close. The work runs without this thread's WinForms
+        /// context: under Mono a WCF call made with it now and then hands its reply to this blocked
+        /// thread and times out.
         /// </summary>
         internal static void ShowWaitFormWhile(System.Action work) {
             WaitingThread wait = new WaitingThread();
             wait.DoWork += wait.ShowWaitingForm;
             CacheManager.AddDynamicData("SHOWWAITFORM", true);
             wait.RunWorkerAsync();
+            SynchronizationContext context = SynchronizationContext.Current;
             try {
+                SynchronizationContext.SetSynchronizationContext(null);
                 work();
             } finally {
+                SynchronizationContext.SetSynchronizationContext(context);
                 CloseWaitForm();
                 for (int i = 0; i < 100 && wait.IsBusy; i++) {
                     Application.DoEvents();
