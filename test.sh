@@ -20,9 +20,9 @@ xvfb-run -a -s "-screen 0 1280x1024x24" mono nunit3-console.exe --inprocess --no
   --result=TestResult.xml $ASSEMBLIES || true
 python3 - <<'PY'
 import os, sys, xml.etree.ElementTree as ET
-run = ET.parse("TestResult.xml").getroot() if os.path.exists("TestResult.xml") else None
-passed = int(run.get("passed") or 0) if run is not None else 0
-failed = int(run.get("failed") or 0) + int(run.get("inconclusive") or 0) if run is not None else 0
+run = ET.parse("TestResult.xml").getroot() if os.path.exists("TestResult.xml") else ET.Element("test-run")
+passed = int(run.get("passed") or 0)
+failed = int(run.get("failed") or 0) + int(run.get("inconclusive") or 0)
 print(f"{passed} passed, {failed} failed")
 sys.exit(1 if failed or passed == 0 else 0)
 PY

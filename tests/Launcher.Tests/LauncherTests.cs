@@ -24,13 +24,19 @@ namespace NorleRio.Tests
         private const string UpdateUrl = "http://localhost:7811/updates/NorleRioUpdate.zip";
         private const string DealerInfoRecords = "/tmp/norlerio/DealerInfo.records";
 
+        // The version reports the dealer-info stand-in has recorded; none before its first.
+        private static int Reports()
+        {
+            return File.Exists(DealerInfoRecords) ? File.ReadAllLines(DealerInfoRecords).Length : 0;
+        }
+
         [Test]
         public void UpdateCheckDownloadsADifferentVersionAndReportsTheVersionInUse()
         {
             Db.Exec("DELETE FROM VersionData");
             Db.Exec("INSERT INTO VersionData (AppVer, UpdateUrl) VALUES (@p0, @p1)", "0.0.0.1", UpdateUrl);
             File.Delete(Path.Combine(Folder, "WhatsNew.txt"));
-            int reportsBefore = File.Exists(DealerInfoRecords) ? File.ReadAllLines(DealerInfoRecords).Length : 0;
+            int reportsBefore = Reports();
             int errorsBefore = Db.Query("SELECT * FROM Exceptions").Rows.Count;
 
             using (var listener = new HttpListener())
@@ -58,7 +64,7 @@ namespace NorleRio.Tests
         {
             Db.Exec("DELETE FROM VersionData");
             Db.Exec("INSERT INTO VersionData (AppVer, UpdateUrl) VALUES (@p0, @p1)", "0.0.0.1", "http://localhost:7812/updates/Missing.zip");
-            int reportsBefore = File.Exists(DealerInfoRecords) ? File.ReadAllLines(DealerInfoRecords).Length : 0;
+            int reportsBefore = Reports();
             string shown = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
@@ -76,7 +82,7 @@ namespace NorleRio.Tests
             timer.Dispose();
             Db.Exec("DELETE FROM VersionData");
             Assert.AreEqual("warning: Download Failed: Updates could not be downloaded at this time.", shown);
-            Assert.AreEqual(reportsBefore + 1, File.ReadAllLines(DealerInfoRecords).Length);
+            Assert.AreEqual(reportsBefore + 1, Reports());
         }
 
         [Test]
