@@ -251,6 +251,7 @@ namespace CarrierPigeon.WebServiceClients
                 {
                     channel.Close();
                 }
+                factory.Close();
             }
         }
 

@@ -31,7 +31,7 @@ namespace CarrierPigeon.WebServiceClients
     {
         /// <summary>
         /// Static, so every endpoint is found by reflection once per process and shared by all
-        /// configurations; the Binding and Address set on them are shared too.
+        /// configurations; GetEndpoint hands out a copy that carries the Binding and Address.
         /// </summary>
         static IEnumerable<IEndpoint> _endpoints;
 
@@ -184,13 +184,16 @@ namespace CarrierPigeon.WebServiceClients
                 baseUrl.Port = 7800;
                 baseUrl.Scheme = "http";
             }
-            var endpoint =
+            var shared =
                 Endpoints.SingleOrDefault(x => x.Role == factory.EndpointRole && x.Transaction == factory.TransactionTypeEnum);
-            if (endpoint == null)
+            if (shared == null)
             {
                 throw new Exception(string.Format("No endpoint defined for transaction {0} sending from {1}",
                                                     factory.TransactionTypeEnum, factory.EndpointRole));
             }
+            // The binding and address are set on a copy of the shared endpoint, so factories
+            // building clients for the same endpoint at once each keep their own.
+            var endpoint = ((Endpoint) shared).Copy();
             switch (endpoint.Type)
             {
                 case EndpointType.Queue:
@@ -198,24 +201,22 @@ namespace CarrierPigeon.WebServiceClients
                     // queue and the host, and the queue binding is built only once and cached on
                     // the shared endpoint.
                     baseUrl = new UriBuilder(GetQueueEndpoint(endpoint.Path, factory.hostName));
-                    if (endpoint.Binding == null)
+                    if (shared.Binding == null)
                     {
-                        endpoint.Binding = QueueBinding();
+                        shared.Binding = QueueBinding();
                     }
+                    endpoint.Binding = shared.Binding;
                     break;
                 case EndpointType.SoapInput:
                     baseUrl.Path = endpoint.Path;
-                    // The HTTP binding is rebuilt on every call, so the latest factory's
-                    // compression, size and security settings replace what an earlier call left on
-                    // the shared endpoint.
+                    // The HTTP binding is built for every client from its factory's compression,
+                    // size and security settings.
                     endpoint.Binding = HttpBinding(factory);
                     break;
                 default:
                     throw new Exception("Unknown Type defined for endpoint with transaction " + factory.TransactionTypeEnum);
             }
 
-            // This writes to the shared endpoint instance, so two factories building clients for
-            // the same endpoint at once can overwrite each other's address.
             endpoint.Address = new EndpointAddress(baseUrl.ToString());
             return endpoint;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SqlTypes;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -260,7 +261,8 @@ namespace AllaVik
                 }
 
                 /// <summary>
-                /// Appends a state. A missing date becomes default(DateTime) rather than null.
+                /// Appends a state. A missing date becomes the earliest date the database takes
+                /// rather than null.
                 /// </summary>
                 internal void NewState(State s)
                 {
@@ -270,7 +272,7 @@ namespace AllaVik
                     }
                     LornerenState hs = new LornerenState();
 
-                    hs.StateDateTime = s.StateDateTime ?? new DateTime();
+                    hs.StateDateTime = s.StateDateTime ?? SqlDateTime.MinValue.Value;
                     if (s.StateType != null)
                     {
                         hs.StateType = s.StateType;
@@ -364,9 +366,9 @@ namespace AllaVik
                 try
                 {
                     this._updateDate = updateDate;
-                    // A missing order date becomes default(DateTime). This value is part of every
-                    // delete and insert key below.
-                    this._documentDateTime = po.OrderDate ?? new DateTime();
+                    // A missing order date becomes the earliest date the database takes. This value
+                    // is part of every delete and insert key below.
+                    this._documentDateTime = po.OrderDate ?? SqlDateTime.MinValue.Value;
 
                     if (po.OrderType != null)
                     {
@@ -474,7 +476,7 @@ namespace AllaVik
             }
 
             /// <summary>
-            /// Appends one header state. A missing date becomes default(DateTime).
+            /// Appends one header state. A missing date becomes the earliest date the database takes.
             /// </summary>
             private void ReadHeaderState(State s)
             {
@@ -484,7 +486,7 @@ namespace AllaVik
                 }
                 LornerenState hs = new LornerenState
                                           {
-                                              StateDateTime = s.StateDateTime ?? new DateTime()
+                                              StateDateTime = s.StateDateTime ?? SqlDateTime.MinValue.Value
                                           };
                 if (s.StateType != null)
                 {
@@ -909,7 +911,7 @@ namespace AllaVik
 
             /// <summary>
             /// Deletes the statuses stored for this line key and reinserts them with 1-based
-            /// STATUS_ID values. Line ids are sent here as VarChar 20, against 50 in InsertLine and
+            /// STATUS_ID values. Line ids are sent here as VarChar 50, as in InsertLine and
             /// InsertLineState.
             /// </summary>
             private void InsertLineStatus(string dc, int l)
@@ -926,7 +928,7 @@ namespace AllaVik
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
-                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 20, _partList[l].LineId));
+                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                     cmdDel.ExecuteNonQuery();
 
                     for (int i = 0; i < _partList[l].StatusList.Length; i++)
@@ -948,7 +950,7 @@ namespace AllaVik
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
-                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 20, _partList[l].LineId));
+                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSID", SqlDbType.Int, 0, (i + 1)));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSTYPE", SqlDbType.VarChar, 10, _partList[l].StatusList[i].StatusType));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSCODE", SqlDbType.VarChar, 25, _partList[l].StatusList[i].StatusCode));

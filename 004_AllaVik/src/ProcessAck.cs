@@ -116,8 +116,8 @@ namespace AllaVik
                 log.Error("====================================================================================================");
                 log.Error(msg.ToString());
             }
-            // Errors from the dealer insert are not caught in this method and go back to the
-            // caller.
+            // Errors from the dealer check and insert are not caught in this method and go back to
+            // the caller.
             AllaVik.Common.HelperClass.DealerInfoExists(dealerCode);
             
         }

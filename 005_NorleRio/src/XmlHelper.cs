@@ -20,11 +20,12 @@ namespace NorleRio {
 
         /// <summary>
         /// Same root as the other overload, but the caller chooses the prefixes bound to the XSI
-        /// and OAGIS namespaces, and schemaLocation is written before those bindings.
+        /// and OAGIS namespaces; schemaLocation is written before those bindings, so it names the
+        /// XSI namespace itself.
         /// </summary>
         internal static void WriteStarEnvelopeReturns(string methodName, string xsd, string releaseID, XmlWriter writer, string ns1, string ns2) {
             writer.WriteStartElement("star", methodName, "http://www.starstandard.org/STAR/5");
-            writer.WriteAttributeString("xsi", "schemaLocation", null, xsd);
+            writer.WriteAttributeString("xsi", "schemaLocation", "http://www.w3.org/2001/XMLSchema-instance", xsd);
             writer.WriteAttributeString("xmlns", ns1, null, "http://www.w3.org/2001/XMLSchema-instance");
             writer.WriteAttributeString("xmlns", ns2, null, "http://www.openapplications.org/oagis/9");
             writer.WriteStartAttribute("releaseID");

@@ -176,6 +176,10 @@ namespace NorleRio
                 {
                     Preview = true;
                 }
+                else
+                {
+                    Preview = false;
+                }
 
 				  // An empty "ControlNumbers" table gives Count - 1 = -1, so no document is built
 				  // and the caller gets null. If the table is absent, the indexer throws and the

@@ -79,7 +79,7 @@ namespace NorleRio
 
         /// <summary>
         /// Returns null when there are no part rows, so the caller must check for null before it
-        /// prints. The preview flag is set before this check and stays set.
+        /// prints. The preview flag is set from the option before this check.
         /// </summary>
         internal PrintDocument PrintOrPreview(modComm.PrintPreview PVOption)
         {
@@ -89,6 +89,10 @@ namespace NorleRio
                 if (PVOption == modComm.PrintPreview.Preview)
                 {
                     Preview = true;
+                }
+                else
+                {
+                    Preview = false;
                 }
 
                 // This is the same as Rows.Count == 0.

@@ -78,6 +78,10 @@ namespace NorleRio
                 {
                     Preview = true;
                 }
+                else
+                {
+                    Preview = false;
+                }
 
                 // Trimming makes whitespace-only values count as missing.
                 if (_OrderNumber.Trim() == string.Empty || _DocumentDateTime.Trim() == string.Empty)

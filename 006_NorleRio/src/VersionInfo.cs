@@ -56,6 +56,7 @@ namespace NorleRio
                            }
                        }
                        reader.Close();
+                       cn.Close();
                    }
                    catch (Exception ex)
                    {
@@ -156,6 +157,7 @@ namespace NorleRio
                {
                    ReportError();
                }                      
+               cn.Close();
             
            }
            catch (Exception ex)
@@ -272,7 +274,7 @@ namespace NorleRio
                }
                catch
                {
-
+                   throw;
                }
                finally
                {

@@ -75,28 +75,50 @@ namespace AllaVik.Tests
         }
 
         [Test]
-        public void AnAcknowledgementWithoutAnOrderDateFailsAndIsRecorded()
+        public void AnAcknowledgementWithoutDatesIsStoredUnderTheEarliestDateTheDatabaseTakes()
         {
             var errors = new List<string>();
             var processAck = new ProcessAck();
             processAck.ProcessingError += errors.Add;
             PartsOrderCanonical undated = Acknowledgement("500103", "ACCEPTED");
             undated.OrderDate = null;
+            undated.OrderStates[0].StateDateTime = null;
+            undated.PartLineItems[0].LineStates[0].StateDateTime = null;
+
+            Assert.IsTrue(processAck.ProcessAcknowledgement(Dealer, Server, undated, Updated), string.Join("\n", errors));
+
+            var earliest = new DateTime(1753, 1, 1);
+            DataRow header = Read("Select_OS_By_OrderReferNum @DEALER_CODE = @DEALERCODE, @ORDER_REFER_NUM = @ORDERREFERNUMBER",
+                P("@DEALERCODE", Dealer), P("@ORDERREFERNUMBER", "ACK-500103")).Rows.Cast<DataRow>().Single();
+            Assert.AreEqual(earliest, header["GenerationDate"]);
+            Assert.AreEqual(new object[] { earliest, "RECEIVED" }, Read("Select_OS_Header_State" + Key4, Key("500103", earliest)).Rows[0].ItemArray.Skip(4).Take(2).ToArray());
+            Assert.AreEqual(new[] { "1 " + earliest, "2 " + new DateTime(2026, 12, 2, 14, 0, 0) },
+                Read("Select_OS_Lines_State" + Key4, Key("500103", earliest)).Rows.Cast<DataRow>().Select(r => r[4] + " " + r[5]).OrderBy(s => s).ToArray());
+        }
+
+        [Test]
+        public void AnAcknowledgementThatCannotBeStoredIsReportedAndRecorded()
+        {
+            var errors = new List<string>();
+            var processAck = new ProcessAck();
+            processAck.ProcessingError += errors.Add;
+            PartsOrderCanonical unnumbered = Acknowledgement("500104", "ACCEPTED");
+            unnumbered.OrderReferenceNumber = null;
             int recorded = Db.Query("SELECT * FROM Exceptions WHERE AdditionalInfo = 'ProcessAcknowledgement'").Rows.Count;
 
-            Assert.IsFalse(processAck.ProcessAcknowledgement(Dealer, Server, undated, Updated));
+            Assert.IsFalse(processAck.ProcessAcknowledgement(Dealer, Server, unnumbered, Updated));
 
             Assert.AreEqual(1, errors.Count);
-            StringAssert.Contains("SqlDateTime overflow", errors[0]);
+            StringAssert.Contains("DealerOrderNumber", errors[0]);
             Assert.AreEqual(recorded + 1, Db.Query("SELECT * FROM Exceptions WHERE AdditionalInfo = 'ProcessAcknowledgement'").Rows.Count);
-            Assert.AreEqual(0, Db.Query("SELECT * FROM OS_Header WHERE DealerOrderNumber = '500103'").Rows.Count);
+            Assert.AreEqual(0, Db.Query("SELECT * FROM OS_Header WHERE OrderReferNum = 'ACK-500104'").Rows.Count);
         }
 
         private const string Key4 = " @UPDATED_DATE = @UPDATEDATE, @DEALER_ORDER_NUMBER = @DEALERORDERNUMBER, @DEALER_CODE = @DEALERCODE, @GENERATION_DATE = @GENERATIONDATE";
 
-        private static SqlParameter[] Key(string orderNumber)
+        private static SqlParameter[] Key(string orderNumber, DateTime? generated = null)
         {
-            return new[] { P("@UPDATEDATE", Updated), P("@DEALERORDERNUMBER", orderNumber), P("@DEALERCODE", Dealer), P("@GENERATIONDATE", OrderDate) };
+            return new[] { P("@UPDATEDATE", Updated), P("@DEALERORDERNUMBER", orderNumber), P("@DEALERCODE", Dealer), P("@GENERATIONDATE", generated ?? OrderDate) };
         }
 
         private static SqlParameter P(string name, object value)

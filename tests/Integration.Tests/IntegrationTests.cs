@@ -6,6 +6,8 @@ using System.Net;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
+using System.Threading;
+using System.Threading.Tasks;
 using CarrierPigeon.WebServiceClients;
 using CarrierPigeon.WebServiceClients.QueueClient;
 using NUnit.Framework;
@@ -91,6 +93,56 @@ namespace Integration.Tests
             client.Close();
 
             Assert.AreEqual("T-9001", deals.Single(d => d.DealId == deal.DealId).InventoryItemStockNumber);
+        }
+
+        [Test]
+        public void GeneratedQueueServicesClientSendsACustomerUpdate()
+        {
+            var service = new QueueServices();
+            const string address = "http://localhost:7802/QueueServices";
+            using (var host = new ServiceHost(service))
+            {
+                host.AddServiceEndpoint(typeof(www.gartera.com.integration.selderel.VeltarioQueueServices), new BasicHttpBinding(), address);
+                host.Open();
+                var client = new www.gartera.com.integration.selderel.VeltarioQueueServicesClient(new BasicHttpBinding(), new EndpointAddress(address));
+                client.CustomerUpdate(null, new IdentificationHeader(), new List<CustomerUpdate>
+                {
+                    new CustomerUpdate { ApplicantType = ApplicantTypeEnum.Applicant, TransactionType = TransactionTypeEnum.Update, Customer = new CustomerCanonical { LastName = "Lindqvist" } }
+                }, null);
+                client.Close();
+            }
+            Assert.AreEqual(new[] { "Lindqvist" }, service.LastNames);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        private class QueueServices : www.gartera.com.integration.selderel.VeltarioQueueServices
+        {
+            public readonly List<string> LastNames = new List<string>();
+
+            public void CustomerUpdate(CustomerUpdateRequest request)
+            {
+                LastNames.AddRange(request.CustomerUpdates.Select(c => c.Customer.LastName));
+            }
+
+            public void DealUpdate(DealUpdateRequest request) { }
+
+            public void InventoryUpdate(InventoryUpdateRequest request) { }
+        }
+
+        [Test]
+        public void ClientsBuiltAtTheSameTimeKeepTheirOwnHostAndTransport()
+        {
+            int mixedUp = 0;
+            Parallel.For(0, 4000, i =>
+            {
+                bool secure = i % 2 == 0;
+                string host = secure ? "secure-broker" : "plain-broker";
+                VeltarioClient client = new VeltarioClientFactory().CreateSecureClientFor(IntegrationTransactionTypeEnum.NorleRioOrder, secure).SendingTo(host).FromDms();
+                bool https = ((BasicHttpBinding)client.Endpoint.Binding).Security.Mode == BasicHttpSecurityMode.Transport;
+                if (client.Endpoint.Address.Uri.Host != host || https != secure || client.Endpoint.Address.Uri.Scheme != (secure ? "https" : "http"))
+                    Interlocked.Increment(ref mixedUp);
+            });
+            Assert.AreEqual(0, mixedUp);
         }
 
         [Test]

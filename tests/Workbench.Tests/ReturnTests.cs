@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,7 +45,7 @@ namespace Workbench.Tests
                     screen.cboDMSReturn.SelectedItem = doc;
                     screen.txtReturnType.Text = "S";
                     screen.txtAuthNum.Text = auth;
-                    screen.txtNotes.Text = "Overstock";
+                    screen.txtNotes.Text = "Overstock, wrong bin";
                     screen.ugLines.Rows[0].Cells["Reason Code"].Value = "OVERSTOCK";
                     screen.ugLines.Rows[1].Cells["Reason Code"].Value = "DAMAGED";
                     screen.btnSave.PerformClick();
@@ -62,7 +63,17 @@ namespace Workbench.Tests
                 {
                     var screen = (FrmReturn)form;
                     screen.ugLines.Rows[1].Cells["Qty"].Value = "4";
-                    screen.btnSend.PerformClick();
+                    // Sent by a user whose dates are written day first.
+                    CultureInfo culture = CultureInfo.CurrentCulture;
+                    CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+                    try
+                    {
+                        screen.btnSend.PerformClick();
+                    }
+                    finally
+                    {
+                        CultureInfo.CurrentCulture = culture;
+                    }
                 },
                 form => ((FrmReturn)form).btnPreview.PerformClick(),
                 form => ((FrmReturn)form).btnExit.PerformClick(),
@@ -97,6 +108,9 @@ namespace Workbench.Tests
             StringAssert.Contains("DealerReturnNumber>" + returnNum + "<", received);
             StringAssert.Contains("PartQuantity>4<", received);
             Assert.AreEqual(new[] { "2", "4" }, DocumentLines(doc).Select(l => l["RETQ"]).ToArray());
+            // The return file keeps the notes, comma and all, as one field.
+            StringAssert.Contains("PR.HEADER: " + returnNum + ", " + auth + ", \"Overstock, wrong bin\", S\n",
+                File.ReadAllText(Path.Combine(Folder, "XML", "ProcessPartsReturn.xml")));
         }
 
         [Test]

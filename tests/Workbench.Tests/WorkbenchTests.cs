@@ -118,6 +118,36 @@ namespace Workbench.Tests
             StringAssert.StartsWith("File not found", errors.Rows[errors.Rows.Count - 1]["ErrorMessage"].ToString());
         }
 
+        [Test]
+        public void ALauncherUpdateThatFailsIsRecordedAndStartUpGoesOn()
+        {
+            NewStart("<PartsCode>123456</PartsCode>", "<ServerName>localhost</ServerName>", " DealershipName=\"Lakeside Motors\"");
+            string launcher = Path.Combine(Folder, "NorleRioLCH.exe");
+            File.Move(launcher, launcher + ".away");
+            File.WriteAllText("NorleRioLCH.xex", string.Empty);
+            int logged = Db.Query("SELECT * FROM Exceptions WHERE AdditionalInfo = 'Main'").Rows.Count;
+            var prompts = new List<string>();
+            System.Windows.Forms.Timer timer = AnswerPrompts(prompts);
+            try
+            {
+                using (var form = new FrmMain())
+                {
+                    form.Show();
+                    timer.Stop();
+                    Assert.AreEqual("Lakeside Motors", form.Controls.Find("lblDealerName", true)[0].Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                File.Delete("NorleRioLCH.xex");
+                File.Move(launcher + ".away", launcher);
+            }
+
+            CollectionAssert.IsEmpty(prompts);
+            Assert.AreEqual(logged + 1, Db.Query("SELECT * FROM Exceptions WHERE AdditionalInfo = 'Main'").Rows.Count);
+        }
+
         /// <summary>
         /// Start-up's prompts are modal: a timer of this thread fills them in as a user would, notes
         /// each dialog (with the message of frmClose), and closes any other one so that the test ends.

@@ -23,12 +23,17 @@ namespace CarrierPigeon.WebServiceClients.Paths
         public EndpointType Type { get; protected set; }
 
         /// <summary>
-        /// Binding and Address are set later by VeltarioClientConfiguration, so they stay null
-        /// until GetEndpoint has run for that endpoint.
+        /// Binding and Address are set later by VeltarioClientConfiguration on the copy that
+        /// GetEndpoint returns for one client.
         /// </summary>
         public Binding Binding { get; set; }
 
         public EndpointAddress Address { get; set; }
+
+        internal Endpoint Copy()
+        {
+            return (Endpoint) MemberwiseClone();
+        }
 
         /// <summary>
         /// Paths are joined to the host for SoapInput endpoints and used as the queue name for

@@ -14,8 +14,8 @@ namespace AllaVik.Common
     internal static class HelperClass
     {
         /// <summary>
-        /// This tries to open the connection up to three times, swallowing each failure, and
-        /// returns with the connection still closed if all three attempts fail.
+        /// This tries to open the connection up to three times; when all three attempts fail, the
+        /// last failure goes back to the caller.
         /// </summary>
         internal static void ConnectToDB(ref SqlConnection conn)
         {
@@ -31,6 +31,7 @@ namespace AllaVik.Common
                 catch
                 {
                     numTries++;
+                    if (numTries == 3) throw;
                 }
             }
         }
@@ -58,8 +59,8 @@ namespace AllaVik.Common
         {
             //create a  conenction
             SqlConnection testConnection = new SqlConnection(ConfigManager.ConnectionString);
-            // Any failure here is sent to HandleException and the method returns false, so an
-            // error reads as "not found" and leads to an insert attempt.
+            // A failure to reach the database is sent to HandleException and goes back to the
+            // caller, rather than reading as "not found" and leading to an insert attempt.
             try
             {
                 //init the conn. 
@@ -88,6 +89,7 @@ namespace AllaVik.Common
             catch (Exception ex)
             {
                 ErrorHandling.ErrorHandling.HandleException(ex, "BACExists", acctNum);
+                throw;
             }
             finally
             {

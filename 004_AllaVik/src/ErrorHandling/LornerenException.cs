@@ -83,8 +83,7 @@ namespace AllaVik.ErrorHandling
             }
             else
             {
-                // The date is written with the invariant culture; ReadXml parses it with the
-                // current culture, so a round trip can misread the day and month order.
+                // The date is written with the invariant culture, which ReadXml parses it with.
                 writer.WriteAttributeString(StringConstants.XmlStrings.XmlAttributes.ErrorDate, this._ErrorDate.ToString(CultureInfo.InvariantCulture));
             }
         }
@@ -108,7 +107,7 @@ namespace AllaVik.ErrorHandling
             this.AdditionalInfo = reader.GetAttribute(StringConstants.XmlStrings.XmlAttributes.AdditionalInfo);
             // A missing, empty or unparsable date goes back to MinValue, matching how WriteXml
             // writes "no date".
-            if (!DateTime.TryParse(reader.GetAttribute(StringConstants.XmlStrings.XmlAttributes.ErrorDate), out this._ErrorDate))
+            if (!DateTime.TryParse(reader.GetAttribute(StringConstants.XmlStrings.XmlAttributes.ErrorDate), CultureInfo.InvariantCulture, DateTimeStyles.None, out this._ErrorDate))
             {
                 this._ErrorDate = DateTime.MinValue;
             }

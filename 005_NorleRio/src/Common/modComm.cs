@@ -138,7 +138,7 @@ namespace NorleRio.Common
                 logEntry.AppendLine("Acount Num = " + NorleRio.Configuration.ConfigManager.Settings.PartsCode);
                 logEntry.AppendLine(ex.ToString());
                 fElog.Error(logEntry.ToString());
-                FormManager.ShowMessageDialog("There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.", false, false, "Lorneren Communications Error", null);
+                FormManager.ShowMessageDialog("Lorneren Communications Error", false, false, "There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.", null);
             }
             else
             {
@@ -168,7 +168,7 @@ namespace NorleRio.Common
             {
                 if (ex.ToString().Contains("Fault while communicating with MessageBroker"))
                 {
-                    FormManager.ShowMessageDialog("There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.",false, false, "Lorneren Communications Error", null);
+                    FormManager.ShowMessageDialog("Lorneren Communications Error",false, false, "There was an error communicating with Lorneren.  Please contact VeltaRio Parts && Service Support for assistance.", null);
                 }
                 else
                 {
@@ -672,6 +672,9 @@ namespace NorleRio.Common
                     case "CAN":
                         Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "CA"));
                         break;
+                    default:
+                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, string.Empty));
+                        break;
                 }
                 Ins.Parameters.Add(DbHelper.CreateParameter("@CODETYPE", SqlDbType.VarChar, 1, "P"));
                 Ins.ExecuteNonQuery();
@@ -707,6 +710,9 @@ namespace NorleRio.Common
                         break;
                     case "CAN":
                         Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "CA"));
+                        break;
+                    default:
+                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, string.Empty));
                         break;
                 }
 
@@ -747,8 +753,8 @@ namespace NorleRio.Common
            if (newHeight > newSize)
            {
                // Resize With Width
-               newSize = (originalImage.Width * newSize) / originalImage.Height;
                newHeight = newSize;
+               newSize = (originalImage.Width * newSize) / originalImage.Height;
            }
             return originalImage.GetThumbnailImage(newSize, newHeight, null, IntPtr.Zero);
         }

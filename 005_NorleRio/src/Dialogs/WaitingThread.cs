@@ -18,6 +18,7 @@ namespace NorleRio.Dialogs
                     waitForm.Label1.Text = "Please call Contoso Parts & Service Support for assistance.";
                 }
                 waitForm.ShowDialog();
+                waitForm.Dispose();
                 // Reset only after the box closes; if showing it throws, the flag stays set.
                 CacheManager.SendErrors = false;
             }

@@ -66,25 +66,33 @@ namespace NorleRio.Main
             Application.DoEvents();
             try
             {
-                // Update the existing NorleRio launcher
-                if (System.IO.File.Exists("NorleRioLCH.xex"))
+                // Update the existing NorleRio launcher. A failed update is recorded and start-up
+                // goes on with the launcher as it is.
+                try
                 {
-                    // The installed launcher is read from the ASIP folder on the drive the program
-                    // started from. For example, a start path of C:\Apps gives
-                    // C:\ASIP\Lorneren\NorleRio\NorleRioLCH.exe.
-                    System.Version exeFile = new System.Version(System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath.Substring(0, 2) + "\\ASIP\\" + "Lorneren\\" + "NorleRio\\" + @"NorleRioLCH.exe").FileVersion); // Get the executable file version. 
-                    System.Version assemblyVeriosn = new System.Version("0.0.0.0");       // Set this to the correct version, whenever need to roll out 
-                    // The launcher is replaced only when the installed one is older than
-                    // assemblyVeriosn.
-                    if (exeFile < assemblyVeriosn)
+                    if (System.IO.File.Exists("NorleRioLCH.xex"))
                     {
-                        System.IO.FileInfo newFile = new System.IO.FileInfo("NorleRioLCH.xex");
-                        System.Threading.Thread.Sleep(3000);
-                        // The old file has to go first, since FileInfo.MoveTo throws if the target
-                        // name already exists.
-                        System.IO.File.Delete("NorleRioLCH.exe");      // Remove the file
-                        newFile.MoveTo(@"NorleRioLCH.EXE");
+                        // The installed launcher is read from the ASIP folder on the drive the program
+                        // started from. For example, a start path of C:\Apps gives
+                        // C:\ASIP\Lorneren\NorleRio\NorleRioLCH.exe.
+                        System.Version exeFile = new System.Version(System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath.Substring(0, 2) + "\\ASIP\\" + "Lorneren\\" + "NorleRio\\" + @"NorleRioLCH.exe").FileVersion); // Get the executable file version. 
+                        System.Version assemblyVeriosn = new System.Version("0.0.0.0");       // Set this to the correct version, whenever need to roll out 
+                        // The launcher is replaced only when the installed one is older than
+                        // assemblyVeriosn.
+                        if (exeFile < assemblyVeriosn)
+                        {
+                            System.IO.FileInfo newFile = new System.IO.FileInfo("NorleRioLCH.xex");
+                            System.Threading.Thread.Sleep(3000);
+                            // The old file has to go first, since FileInfo.MoveTo throws if the target
+                            // name already exists.
+                            System.IO.File.Delete("NorleRioLCH.exe");      // Remove the file
+                            newFile.MoveTo(@"NorleRioLCH.EXE");
+                        }
                     }
+                }
+                catch (Exception exception1)
+                {
+                    modComm.HandleException(exception1, "Main", false);
                 }
                // Update End
                 

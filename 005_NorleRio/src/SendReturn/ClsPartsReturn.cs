@@ -1,6 +1,7 @@
 namespace NorleRio.SendReturn {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
@@ -347,11 +348,11 @@ namespace NorleRio.SendReturn {
                 line.Append(": ");
                 line.Append(this.ReturnNumber);
                 line.Append(", ");
-                line.Append(this.AuthNumber);
+                line.Append(CsvField(this.AuthNumber));
                 line.Append(", ");
-                line.Append(this.HeaderComments);
+                line.Append(CsvField(this.HeaderComments));
                 line.Append(", ");
-                line.AppendLine(this.ReturnType);
+                line.AppendLine(CsvField(this.ReturnType));
 
                 tw.Write(line.ToString());
             }
@@ -362,17 +363,17 @@ namespace NorleRio.SendReturn {
 
                     StringBuilder line = new StringBuilder("PR.LINEITEM");
                     line.Append(": ");
-                    line.Append(this.Parts[i].PartNumber);
+                    line.Append(CsvField(this.Parts[i].PartNumber));
                     line.Append(", ");
                     line.Append(this.Parts[i].ReturnQty);
                     line.Append(", ");
-                    line.Append(this.Parts[i].Bin);
+                    line.Append(CsvField(this.Parts[i].Bin));
                     line.Append(", ");
-                    line.Append(this.Parts[i].PartType);
+                    line.Append(CsvField(this.Parts[i].PartType));
                     line.Append(", ");
                     // Always two decimals with rounding, for example 12.5 becomes "12.50" and
-                    // 3.456 becomes "3.46". The decimal separator follows the current culture.
-                    line.Append(string.Format("{0:0.00}",this.Parts[i].UnitCost));
+                    // 3.456 becomes "3.46". The decimal separator is always a point.
+                    line.Append(string.Format(CultureInfo.InvariantCulture, "{0:0.00}",this.Parts[i].UnitCost));
                     line.Append(", ");
                     line.Append(this.Parts[i].UnitPack);
                     line.Append(", ");
@@ -380,37 +381,46 @@ namespace NorleRio.SendReturn {
                     // class, so the later fields stay in their positions.
                     line.Append(string.Empty);
                     line.Append(", ");
-                    line.Append(this.Parts[i].PartClass);
+                    line.Append(CsvField(this.Parts[i].PartClass));
                     line.Append(", ");
-                    line.Append(this.Parts[i].LineComments);
+                    line.Append(CsvField(this.Parts[i].LineComments));
                     line.Append(", ");
-                    line.Append(this.Parts[i].ReasonCode);
+                    line.Append(CsvField(this.Parts[i].ReasonCode));
                     line.Append(", ");
-                    line.Append(this.Parts[i].OriginalOrderNumber);
+                    line.Append(CsvField(this.Parts[i].OriginalOrderNumber));
                     line.Append(", ");
                     line.Append(this.Parts[i].OriginalLineNumber);
                     line.Append(", ");
-                    line.Append(this.Parts[i].OriginalWarehouse);
+                    line.Append(CsvField(this.Parts[i].OriginalWarehouse));
                     line.Append(", ");
                     // Dates on or before the cutoff are left as an empty field. A ship date that
                     // failed to parse in AddPart is DateTime.MinValue, so it lands here as empty
-                    // rather than as a year-one date. The cutoff string is parsed with the current
+                    // rather than as a year-one date. The cutoff string is parsed with the invariant
                     // culture.
-                    if(this.Parts[i].OriginalShipDate > DateTime.Parse("12/31/1977")) {
+                    if(this.Parts[i].OriginalShipDate > DateTime.Parse("12/31/1977", CultureInfo.InvariantCulture)) {
                     line.Append(this.Parts[i].OriginalShipDate.ToString("yyyyMMdd"));
                     }
                     line.Append(", ");
-                    line.Append(this.Parts[i].OriginalOrderType);
+                    line.Append(CsvField(this.Parts[i].OriginalOrderType));
                     line.Append(", ");
                     // Same cutoff as the ship date. Both branches end the line, so every line item
                     // ends with exactly one line break whether or not the date is written.
-                    if(this.Parts[i].InventoryRemovalDate > DateTime.Parse("12/31/1977")) {
+                    if(this.Parts[i].InventoryRemovalDate > DateTime.Parse("12/31/1977", CultureInfo.InvariantCulture)) {
                     line.AppendLine(this.Parts[i].InventoryRemovalDate.ToString("yyyyMMdd"));
                     } else { line.AppendLine(); }
 
                     tw.Write(line.ToString());
                 }
             }
+            /// <summary>
+            /// A text field as the comma-separated record holds it: a value with a comma, a quote
+            /// or a line break goes in quotes, with its quotes doubled, so it stays one field.
+            /// </summary>
+            static string CsvField(string value) {
+                if (value == null || value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return value;
+                return "\"" + value.Replace("\"", "\"\"") + "\"";
+            }
+
             void WritePRTrailer(TextWriter tw) {
                 StringBuilder line = new StringBuilder("PR.TRAILER");
                 line.Append(": ");

@@ -1,6 +1,7 @@
 using System.ServiceModel;
 namespace www.gartera.com.integration.selderel {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.veltario-asi.com/integration/selderel/", ConfigurationName="www.gartera.com.integration.selderel.VeltarioQueueServices")]
     public interface VeltarioQueueServices
     {
         // CODEGEN: Generating message contract since the operation CustomerUpdate is not RPC, is multiple-message-style, does not use SOAP-bare message style, and is wrapped.
