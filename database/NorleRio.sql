@@ -1,5 +1,5 @@
 -- NorleRio database schema (MariaDB dialect): the tables and every stored procedure that
--- 004_AllaVik, 005_NorleRio (workbench) and 006_NorleRio (launcher) call or declare.
+-- AllaVik, NorleRio (workbench) and NorleRioLCH (launcher) call or declare.
 -- The code calls `EXECUTE Proc @ARG = @param, ...`; the SQL Server stand-in (stubs/SqlServer) calls
 -- the MariaDB procedure Proc and passes @ARG to the parameter p_ARG (arguments not given are NULL).
 -- Load (and reload) with: mysql NorleRio < database/NorleRio.sql
@@ -87,7 +87,7 @@ CREATE TABLE VersionData (
     UpdateUrl   VARCHAR(500) NULL
 ) ENGINE=InnoDB;
 
--- Errors logged by 004, 005 and 006 (Insert_Exception).
+-- Errors logged by AllaVik, NorleRio and NorleRioLCH (Insert_Exception).
 CREATE TABLE Exceptions (
     ExceptionID         INT          NOT NULL AUTO_INCREMENT,
     ErrorDate           DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
@@ -228,7 +228,7 @@ CREATE TABLE HOReturnAcknowledgement (
     PRIMARY KEY (AcknowledgementID)
 ) ENGINE=InnoDB;
 
--- Order status (the manufacturer's acknowledgement), written by 004, read by the workbench.
+-- Order status (the manufacturer's acknowledgement), written by AllaVik, read by the workbench.
 -- Every row is keyed by UpdatedDate, GenerationDate, DealerOrderNumber, DealerCode (these four
 -- come first in every OS_* table, so the readers' column indexes hold: see printStatus).
 CREATE TABLE OS_Header (
@@ -333,7 +333,7 @@ CREATE TABLE OS_Line_State (
 DELIMITER $$
 
 -- ---------------------------------------------------------------------------------------------
--- Version data: the launcher's update check (006 VersionInfo.VersionInfoService).
+-- Version data: the launcher's update check (NorleRioLCH VersionInfo.VersionInfoService).
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Select_VersionData()
 BEGIN
@@ -341,9 +341,9 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Errors: Insert_Exception from 004 ErrorTrackingManager, 005 modComm.HandleException and
--- 006 VersionInfo; Select_Exceptions / Select_BOD_Errors for the workbench's "send errors" (005
--- SqlConstants, columns as SqlConstants.SqlColumn).
+-- Errors: Insert_Exception from AllaVik ErrorTrackingManager, NorleRio modComm.HandleException and
+-- NorleRioLCH VersionInfo; Select_Exceptions / Select_BOD_Errors for the workbench's "send errors"
+-- (NorleRio SqlConstants, columns as SqlConstants.SqlColumn).
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Insert_Exception(
     IN p_ERROR_TYPE            VARCHAR(500),
@@ -370,9 +370,9 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Dealers: Select_Dealer_Info / Insert_Dealer from 004 HelperClass and 005 (FrmMain,
--- modComm, DMSAccess.GetPricetapeLocation reads SourceNum); Update_Dealer_Address from 005
--- modComm; Select_All_Dealer_Info, Update_Dealer, Delete_Dealer declared in 005 SqlConstants.
+-- Dealers: Select_Dealer_Info / Insert_Dealer from AllaVik HelperClass and NorleRio (FrmMain,
+-- modComm, DMSAccess.GetPricetapeLocation reads SourceNum); Update_Dealer_Address from NorleRio
+-- modComm; Select_All_Dealer_Info, Update_Dealer, Delete_Dealer declared in NorleRio SqlConstants.
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Select_Dealer_Info(IN p_DEALER_CODE VARCHAR(20))
 BEGIN
@@ -451,7 +451,7 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Setup data (passwords): 005 modComm.CheckPassword / PasswordRequired, FrmSysSet.
+-- Setup data (passwords): NorleRio modComm.CheckPassword / PasswordRequired, FrmSysSet.
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Select_SetupData(IN p_DEALER_CODE VARCHAR(20), IN p_SECTION_NAME VARCHAR(50))
 BEGIN
@@ -488,7 +488,7 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Activation: 005 FrmPass (activation password accepted) sets the CanSend flag.
+-- Activation: NorleRio FrmPass (activation password accepted) sets the CanSend flag.
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Update_CanSend()
 BEGIN
@@ -497,8 +497,8 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Orders sent: Select_Order_Header_Date_Range from 005 DMSAccess.GetPOList; the others are
--- declared in 005 SqlConstants for the order screen.
+-- Orders sent: Select_Order_Header_Date_Range from NorleRio DMSAccess.GetPOList; the others are
+-- declared in NorleRio SqlConstants for the order screen.
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Insert_Order_Header(
     IN p_DEALER_ORDER_NUMBER VARCHAR(20),
@@ -569,8 +569,8 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Returns: Select_Return_By_DMSReturnNum from 005 DMSAccess.GetReturnList; the others are
--- declared in 005 SqlConstants for the return screens (a return is keyed by ReturnNum,
+-- Returns: Select_Return_By_DMSReturnNum from NorleRio DMSAccess.GetReturnList; the others are
+-- declared in NorleRio SqlConstants for the return screens (a return is keyed by ReturnNum,
 -- ReturnDate, DealerCode).
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Insert_Return_Header(
@@ -773,8 +773,8 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Order status writers: 004 ClsOrderStatus.StatusResponse.SaveResponse (also declared in 005
--- SqlConstants). The header and line inserts upsert on their key, because 004 re-sends the
+-- Order status writers: AllaVik ClsOrderStatus.StatusResponse.SaveResponse (also declared in NorleRio
+-- SqlConstants). The header and line inserts upsert on their key, because AllaVik re-sends the
 -- same order without deleting it first; statuses and states are deleted, then inserted.
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE Insert_OS_Header(
@@ -963,7 +963,7 @@ BEGIN
 END$$
 
 -- ---------------------------------------------------------------------------------------------
--- Order status readers: declared in 005 SqlConstants for the order-status screens; the rows
+-- Order status readers: declared in NorleRio SqlConstants for the order-status screens; the rows
 -- feed printStatus (HeaderStatus, HeaderState, Lines), which reads status and state rows by
 -- index, so the column order is that of the tables above.
 -- ---------------------------------------------------------------------------------------------

@@ -16,7 +16,7 @@ if [ ! -f "$D/ASIP/ppip.inf" ]; then
   # The dealer system names its data folder with a drive letter; here the drive is /X.
   sed -i "s|^C:|$D|" "$D/ASIP/ppip.inf"
 fi
-for part in 006_NorleRio 005_NorleRio; do
+for part in NorleRioLCH NorleRio; do
   [ -d $part/bin/Debug ] && cp -r $part/bin/Debug/. "$N/"
 done
 [ -f "$N/NorleRio.xml" ] || cat > "$N/NorleRio.xml" <<XML

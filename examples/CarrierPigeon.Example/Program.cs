@@ -1,5 +1,5 @@
-// Clients of 002's VeltarioClientFactory for a transaction, role and host: plain, secure for
-// production (https on 443), compressed and queue, each calling the integration service.
+// Clients of the client factory (VeltarioClientFactory) for a transaction, role and host: plain,
+// secure for production (https on 443), compressed and queue, each calling the integration service.
 //   mono CarrierPigeon.Example.exe
 using System;
 using System.Collections.Generic;

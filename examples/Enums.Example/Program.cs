@@ -1,4 +1,4 @@
-// What EnumHelper (003) gives for a few enum values: labels, keys, the permission tree, lookups.
+// What EnumHelper gives for a few enum values: labels, keys, the permission tree, lookups.
 //   mono Enums.Example.exe
 using System;
 using SeldeRel.Domain.EnumUtilities;

@@ -1,5 +1,5 @@
-// The generated client of 001 (AutosoftServiceClient) against the integration service: it sends a
-// deal, fetches it back by its id and triggers a parts shipment for the dealer.
+// The generated client of the contracts (AutosoftServiceClient) against the integration service: it
+// sends a deal, fetches it back by its id and triggers a parts shipment for the dealer.
 //   mono SeldeRel.Example.exe
 using System;
 using System.Collections.Generic;

@@ -22,8 +22,8 @@ namespace Integration.Tests
 {
     /// <summary>
     /// The libraries' jobs against the integration service stand-in of stubs/services.sh: the
-    /// factory's clients (002), the generated client (001), the enum helper (003), and the
-    /// workbench's handling of a dealer the service refuses (005).
+    /// factory's clients, the generated client, the enum helper, and the workbench's handling of a
+    /// dealer the service refuses.
     /// </summary>
     [TestFixture]
     public class IntegrationTests
