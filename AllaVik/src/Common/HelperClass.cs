@@ -67,7 +67,7 @@ namespace AllaVik.Common
                 testConnection.Open();
 
                 //create the command passe the account  number to the  stored  procedure
-                SqlCommand comm = new SqlCommand(SqlConstants.SqlStatments.Select.DealerInfo, testConnection);
+                SqlCommand comm = new SqlCommand(SqlConstants.SqlStatements.Select.DealerInfo, testConnection);
                 // The account number is bound as a VarChar of length 20.
                 comm.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, acctNum));
 
@@ -113,7 +113,7 @@ namespace AllaVik.Common
                 Conn.Open();
 
                 //create a new Command and  fill in  the parameters with default  values
-                SqlCommand sqlcmd = new SqlCommand(SqlConstants.SqlStatments.Insert.Dealer, Conn);
+                SqlCommand sqlcmd = new SqlCommand(SqlConstants.SqlStatements.Insert.Dealer, Conn);
 
                 //send the account  num  and  status  code and default source num down.
                 sqlcmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, acctNum));

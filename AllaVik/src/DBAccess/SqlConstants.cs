@@ -10,7 +10,7 @@ namespace AllaVik.DBAccess
         /// Each statement binds named procedure arguments to the parameter names in SqlParameters.
         /// The parameters added at each call site must use those same names, or execution fails.
         /// </summary>
-        internal class SqlStatments
+        internal class SqlStatements
         {
             #region Nested Types
             internal class Select

@@ -35,7 +35,7 @@ namespace AllaVik.ErrorHandling
                 // the row was written.
                 testConnection.Open();
                 //create the command
-                SqlCommand comm = new SqlCommand(SqlConstants.SqlStatments.Insert.Exception, testConnection);
+                SqlCommand comm = new SqlCommand(SqlConstants.SqlStatements.Insert.Exception, testConnection);
                 comm.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.ErrorType, SqlDbType.VarChar, 500, error.ExceptionType));
                 comm.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.ErrorMessage, SqlDbType.VarChar, 500, error.Message));
                 // The Text parameter is sized to the stack text's own length; a null
