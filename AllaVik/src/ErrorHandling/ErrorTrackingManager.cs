@@ -28,14 +28,14 @@ namespace AllaVik.ErrorHandling
             }
             // If ConnectionString is empty because no server name is set, Open throws and the
             // catch below swallows it.
-            SqlConnection testConnection = new SqlConnection(ConfigManager.ConnectionString);
+            SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
             try
             {
                 // Any open or execute failure is dropped here, so the caller cannot tell whether
                 // the row was written.
-                testConnection.Open();
+                conn.Open();
                 //create the command
-                SqlCommand comm = new SqlCommand(SqlConstants.SqlStatements.Insert.Exception, testConnection);
+                SqlCommand comm = new SqlCommand(SqlConstants.SqlStatements.Insert.Exception, conn);
                 comm.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.ErrorType, SqlDbType.VarChar, 500, error.ExceptionType));
                 comm.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.ErrorMessage, SqlDbType.VarChar, 500, error.Message));
                 // The Text parameter is sized to the stack text's own length; a null
@@ -49,7 +49,7 @@ namespace AllaVik.ErrorHandling
             }
             finally
             {
-                testConnection.Close();
+                conn.Close();
             }
         } 
     }
