@@ -21,23 +21,23 @@ namespace AllaVik.ErrorHandling
         internal static void HandleException(Exception ex, string additionalInfo,string dealerCode)
         {
             // Logging
-            ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+            ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
             // Any failure while building or saving the exception record moves to the log fallback
             // below.
             try
             {
                 //create  a  new  exception container
-                LornerenException hex = new LornerenException();
-                hex.ExceptionType = ex.GetType().Name;
+                LornerenException error = new LornerenException();
+                error.ExceptionType = ex.GetType().Name;
                 // Single quotes are removed from the message even though it is sent as a
                 // parameter.
-                hex.Message = ex.Message.Replace("'", string.Empty);
-                hex.ErrorProcessMessage = ex.ToString().Replace("'", string.Empty);
-                hex.AdditionalInfo = additionalInfo;
+                error.Message = ex.Message.Replace("'", string.Empty);
+                error.ErrorProcessMessage = ex.ToString().Replace("'", string.Empty);
+                error.AdditionalInfo = additionalInfo;
                 // InsertException catches its own database errors, so a failed insert does not
                 // reach the catch below.
-                ErrorTrackingManager.InsertException(hex);
+                ErrorTrackingManager.InsertException(error);
             }
             catch (Exception e)
             {
@@ -51,7 +51,7 @@ namespace AllaVik.ErrorHandling
                 sb.AppendLine("====================================================================================================");
                 // The log entry includes both the original exception and the failure that stopped
                 // it being recorded.
-                _log.Error(sb.ToString());
+                log.Error(sb.ToString());
             }
         }
     }
