@@ -240,24 +240,24 @@ namespace AllaVik
                     {
                         _StatusList = new Dictionary<int, LornerenStatus>();
                     }
-                    LornerenStatus hs = new LornerenStatus();
+                    LornerenStatus status = new LornerenStatus();
 
                     if (s.StatusType != null)
                     {
-                        hs.StatusType = s.StatusType;
+                        status.StatusType = s.StatusType;
                     }
                     if (s.StatusCode != null)
                     {
-                        hs.StatusCode = s.StatusCode;
+                        status.StatusCode = s.StatusCode;
                     }
                     if (s.StatusText != null)
                     {
-                        hs.StatusText = s.StatusText;
+                        status.StatusText = s.StatusText;
                     }
 
                     // Using Count as the key keeps keys contiguous from 0. Nothing is ever
                     // removed, so a duplicate key cannot occur.
-                    _StatusList.Add(_StatusList.Count, hs);
+                    _StatusList.Add(_StatusList.Count, status);
                 }
 
                 /// <summary>
@@ -270,15 +270,15 @@ namespace AllaVik
                     {
                         _StateList = new Dictionary<int, LornerenState>();
                     }
-                    LornerenState hs = new LornerenState();
+                    LornerenState state = new LornerenState();
 
-                    hs.StateDateTime = s.StateDateTime ?? SqlDateTime.MinValue.Value;
+                    state.StateDateTime = s.StateDateTime ?? SqlDateTime.MinValue.Value;
                     if (s.StateType != null)
                     {
-                        hs.StateType = s.StateType;
+                        state.StateType = s.StateType;
                     }
 
-                    _StateList.Add(_StateList.Count, hs);
+                    _StateList.Add(_StateList.Count, state);
                 }
             }
 
@@ -457,22 +457,22 @@ namespace AllaVik
                 {
                     this._headerStatusList = new Dictionary<int, LornerenStatus>();
                 }
-                LornerenStatus hs = new LornerenStatus();
+                LornerenStatus status = new LornerenStatus();
 
                 if (stat.StatusType != null)
                 {
-                    hs.StatusType = stat.StatusType;
+                    status.StatusType = stat.StatusType;
                 }
                 if (stat.StatusCode != null)
                 {
-                    hs.StatusCode = stat.StatusCode;
+                    status.StatusCode = stat.StatusCode;
                 }
                 if (stat.StatusText != null)
                 {
-                    hs.StatusText = stat.StatusText;
+                    status.StatusText = stat.StatusText;
                 }
 
-                this._headerStatusList.Add(this._headerStatusList.Count, hs);
+                this._headerStatusList.Add(this._headerStatusList.Count, status);
             }
 
             /// <summary>
@@ -484,15 +484,15 @@ namespace AllaVik
                 {
                     this._headerStateList = new Dictionary<int, LornerenState>();
                 }
-                LornerenState hs = new LornerenState
+                LornerenState state = new LornerenState
                                           {
                                               StateDateTime = s.StateDateTime ?? SqlDateTime.MinValue.Value
                                           };
                 if (s.StateType != null)
                 {
-                    hs.StateType = s.StateType;
+                    state.StateType = s.StateType;
                 }
-                this._headerStateList.Add(this._headerStateList.Count, hs);
+                this._headerStateList.Add(this._headerStateList.Count, state);
             }
 
             /// <summary>
@@ -507,16 +507,16 @@ namespace AllaVik
                 {
                     this._partList = new Dictionary<int, LornerenPart>();
                 }
-                LornerenPart hp = new LornerenPart();
+                LornerenPart part = new LornerenPart();
                 // Child positions restart at 1 under each parent, so child ids are unique only
                 // together with their parent path.
                 int lineCounter = 0;
 
-                hp.LineId = lineId;
+                part.LineId = lineId;
                 // pLoc is 0 or more whenever a comma exists. A top-level id has no comma (-1), so
                 // its ParentId is itself. For example, "4,2,1" gives "4,2", and "4" gives "4".
                 int pLoc = lineId.LastIndexOf(',');
-                hp.ParentId = pLoc > 0 ? lineId.Substring(0, pLoc) : lineId;
+                part.ParentId = pLoc > 0 ? lineId.Substring(0, pLoc) : lineId;
 
                 int lineNum;
                 // A missing or non-numeric line number is stored as 0.
@@ -524,7 +524,7 @@ namespace AllaVik
                 {
                     lineNum = 0;
                 }
-                hp.LineNumber = lineNum;
+                part.LineNumber = lineNum;
 
                 // The decimal quantity is converted to int by going through its invariant text.
                 // NumberStyles.Number allows the decimal point, so 3.00 parses to 3, but 2.5 or
@@ -535,59 +535,59 @@ namespace AllaVik
                 {
                     quant = 0;
                 }
-                hp.OrderQuantity = quant;
+                part.OrderQuantity = quant;
 
                 if (line.PartNumber != null)
                 {
-                    hp.ItemID = line.PartNumber;
+                    part.ItemID = line.PartNumber;
                 }
                 if (line.SupplierPartNumber != null)
                 {
-                    hp.SupplierItemID = line.SupplierPartNumber;
+                    part.SupplierItemID = line.SupplierPartNumber;
                 }
                 if (line.ShipWarehouse != null)
                 {
-                    hp.Warehouse = line.ShipWarehouse;
+                    part.Warehouse = line.ShipWarehouse;
                 }
                 if (line.CustomerName != null)
                 {
-                    hp.CustName = line.CustomerName;
+                    part.CustName = line.CustomerName;
                 }
                 if (line.BinLocation != null)
                 {
-                    hp.Bin = line.BinLocation;
+                    part.Bin = line.BinLocation;
                 }
                 if (line.ReasonCode != null)
                 {
-                    hp.ReasonCode = line.ReasonCode;
+                    part.ReasonCode = line.ReasonCode;
                 }
 
-                hp.ChangeInd = line.ChangeIndicator ?? false;
-                hp.PricingApplies = line.ChildLinePricingAppliesIndicator ?? false;
+                part.ChangeInd = line.ChangeIndicator ?? false;
+                part.PricingApplies = line.ChildLinePricingAppliesIndicator ?? false;
                 // A price missing on a child falls back to its parent's price, and that parent may
                 // itself have inherited it. Top-level lines fall back to 0.
-                hp.NetPrice = line.DealerNetPrice ?? net;
-                hp.RetailPrice = line.SuggestedRetailPrice ?? retail;
+                part.NetPrice = line.DealerNetPrice ?? net;
+                part.RetailPrice = line.SuggestedRetailPrice ?? retail;
                 if (line.RONumber != null)
                 {
-                    hp.RONum = line.RONumber;
+                    part.RONum = line.RONumber;
                 }
                 if (line.PartDescription != null)
                 {
-                    hp.Description = line.PartDescription;
+                    part.Description = line.PartDescription;
                 }
                 if (line.LineStates != null)
                 {
                     foreach (State s in line.LineStates)
                     {
-                        hp.NewState(s);
+                        part.NewState(s);
                     }
                 }
                 if (line.Statuses != null)
                 {
                     foreach (Status s in line.Statuses)
                     {
-                        hp.NewStatus(s);
+                        part.NewStatus(s);
                     }
                 }
 
@@ -603,12 +603,12 @@ namespace AllaVik
                         cLineId.Append(lineCounter.ToString(CultureInfo.InvariantCulture));
                         // Passes this line's resolved prices, not the raw input, so inheritance
                         // carries down through several levels.
-                        ReadLine(l, cLineId.ToString(), hp.NetPrice, hp.RetailPrice);
+                        ReadLine(l, cLineId.ToString(), part.NetPrice, part.RetailPrice);
                     }
                 }
 
                 // Added last so that its descendants take lower indexes than it does.
-                this._partList.Add(this._partList.Count, hp);
+                this._partList.Add(this._partList.Count, part);
             }
 
             /// <summary>
