@@ -357,9 +357,9 @@ namespace AllaVik
             /// <summary>
             /// Copies the canonical order into this object. Call it once per instance: the lists
             /// only grow, so a second call appends duplicates instead of replacing them. Any
-            /// exception is reported under the dealer code dc and then rethrown.
+            /// exception is reported under dealerCode and then rethrown.
             /// </summary>
-            internal void LoadClass(PartsOrderCanonical po, DateTime updateDate, string dc)
+            internal void LoadClass(PartsOrderCanonical po, DateTime updateDate, string dealerCode)
             {
                 int lineCounter = 0;
 
@@ -429,7 +429,7 @@ namespace AllaVik
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.ErrorHandling.HandleException(ex, "LoadClass", dc);
+                    ErrorHandling.ErrorHandling.HandleException(ex, "LoadClass", dealerCode);
                     throw ex;
                 }
             }
@@ -439,12 +439,12 @@ namespace AllaVik
             /// its own connection and there is no surrounding transaction, so rows written before a
             /// failure stay in the database.
             /// </summary>
-            internal void SaveResponse(string dc)
+            internal void SaveResponse(string dealerCode)
             {
-                SaveHeader(dc);
+                SaveHeader(dealerCode);
                 if (this._partList != null)
                 {
-                    SaveLines(dc);
+                    SaveLines(dealerCode);
                 }
             }
 
@@ -615,28 +615,28 @@ namespace AllaVik
             /// Header row first, then its status and state sets. Each set is written only when at
             /// least one entry was read.
             /// </summary>
-            private void SaveHeader(string dc)
+            private void SaveHeader(string dealerCode)
             {
-                InsertHeader(dc);
+                InsertHeader(dealerCode);
 
                 if (this._headerStatusList != null)
                 {
-                    InsertHeaderStatus(dc);
+                    InsertHeaderStatus(dealerCode);
                 }
                 if (this._headerStateList != null)
                 {
-                    InsertHeaderState(dc);
+                    InsertHeaderState(dealerCode);
                 }
             }
 
             /// <summary>
             /// Writes lines in _partList order, so children are inserted before their parents.
             /// </summary>
-            private void SaveLines(string dc)
+            private void SaveLines(string dealerCode)
             {
                 for (int i = 0; i < this._partList.Count; i++)
                 {
-                    InsertLine(dc, i);
+                    InsertLine(dealerCode, i);
                 }
             }
 
@@ -645,7 +645,7 @@ namespace AllaVik
             /// order number and the dealer code. The same four values key every status, state and
             /// line row.
             /// </summary>
-            private void InsertHeader(string dc)
+            private void InsertHeader(string dealerCode)
             {
                 SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
                 try
@@ -664,7 +664,7 @@ namespace AllaVik
                     cmd.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                     cmd.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                     cmd.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                    cmd.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                    cmd.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                     cmd.Parameters.Add(DbHelper.CreateParameter("@DOCUMENTID", SqlDbType.VarChar, 50, _documentId));
                     cmd.Parameters.Add(DbHelper.CreateParameter("@ORDERTYPE", SqlDbType.VarChar, 50, _orderType));
                     cmd.Parameters.Add(DbHelper.CreateParameter("@SHIPPRIORITY", SqlDbType.VarChar, 50, _shipPriority));
@@ -681,7 +681,7 @@ namespace AllaVik
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dc);
+                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dealerCode);
                     throw ex;
                 }
                 finally
@@ -694,7 +694,7 @@ namespace AllaVik
             /// Clears the header statuses stored for this key, then inserts the current set.
             /// Rerunning the same document replaces the rows instead of adding more.
             /// </summary>
-            private void InsertHeaderStatus(string dc)
+            private void InsertHeaderStatus(string dealerCode)
             {
                 SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
                 try
@@ -706,7 +706,7 @@ namespace AllaVik
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                     cmdDel.ExecuteNonQuery();
 
                     // Dictionary keys run 0..Count-1, so [i] is the i-th status read. STATUS_ID is
@@ -719,7 +719,7 @@ namespace AllaVik
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSID", SqlDbType.Int, 0, (i + 1)));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSTYPE", SqlDbType.VarChar, 10, _headerStatusList[i].StatusType));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSCODE", SqlDbType.VarChar, 25, _headerStatusList[i].StatusCode));
@@ -729,7 +729,7 @@ namespace AllaVik
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dc);
+                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dealerCode);
                     throw ex;
                 }
                 finally
@@ -787,7 +787,7 @@ namespace AllaVik
             /// Inserts line l and then replaces its statuses and its states, in that order. Each of
             /// those helpers opens its own connection, separate from this one.
             /// </summary>
-            private void InsertLine(string dc, int l)
+            private void InsertLine(string dealerCode, int l)
             {
                 SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
                 try
@@ -805,7 +805,7 @@ namespace AllaVik
                     cmdIns.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                     cmdIns.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                     cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                    cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                    cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                     cmdIns.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                     cmdIns.Parameters.Add(DbHelper.CreateParameter("@LINENUM", SqlDbType.Int, 0, _partList[l].LineNumber));
                     cmdIns.Parameters.Add(DbHelper.CreateParameter("@ORDERQTY", SqlDbType.Int, 0, _partList[l].OrderQuantity));
@@ -832,7 +832,7 @@ namespace AllaVik
 
                     if (_partList[l].StatusList != null)
                     {
-                        InsertLineStatus(dc, l);
+                        InsertLineStatus(dealerCode, l);
                     }
 
                     // CreateText overwrites log.txt in the working directory each time, so the
@@ -844,12 +844,12 @@ namespace AllaVik
 
                     if (_partList[l].StateList != null)
                     {
-                        InsertLineState(dc, l);
+                        InsertLineState(dealerCode, l);
                     }
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dc);
+                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dealerCode);
                     throw ex;
                 }
                 finally
@@ -862,7 +862,7 @@ namespace AllaVik
             /// Deletes the states stored for this line key and reinserts them with 1-based STATE_ID
             /// values in the order they were read.
             /// </summary>
-            private void InsertLineState(string dc, int l)
+            private void InsertLineState(string dealerCode, int l)
             {
                 SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
                 try
@@ -875,7 +875,7 @@ namespace AllaVik
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                     cmdDel.ExecuteNonQuery();
 
@@ -890,7 +890,7 @@ namespace AllaVik
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATEID", SqlDbType.Int, 0, (i + 1)));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATEDATETIME", SqlDbType.DateTime, 0, _partList[l].StateList[i].StateDateTime));
@@ -900,7 +900,7 @@ namespace AllaVik
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dc);
+                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dealerCode);
                     throw ex;
                 }
                 finally
@@ -914,7 +914,7 @@ namespace AllaVik
             /// STATUS_ID values. Line ids are sent here as VarChar 50, as in InsertLine and
             /// InsertLineState.
             /// </summary>
-            private void InsertLineStatus(string dc, int l)
+            private void InsertLineStatus(string dealerCode, int l)
             {
                 SqlConnection conn = new SqlConnection(ConfigManager.ConnectionString);
                 try
@@ -927,7 +927,7 @@ namespace AllaVik
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                    cmdDel.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                     cmdDel.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                     cmdDel.ExecuteNonQuery();
 
@@ -949,7 +949,7 @@ namespace AllaVik
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@UPDATEDATE", SqlDbType.DateTime, 0, _updateDate));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@GENERATIONDATE", SqlDbType.DateTime, 0, _documentDateTime));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERORDERNUMBER", SqlDbType.VarChar, 20, _orderNumber));
-                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dc));
+                        cmdIns.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, dealerCode));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@LINEID", SqlDbType.VarChar, 50, _partList[l].LineId));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSID", SqlDbType.Int, 0, (i + 1)));
                         cmdIns.Parameters.Add(DbHelper.CreateParameter("@STATUSTYPE", SqlDbType.VarChar, 10, _partList[l].StatusList[i].StatusType));
@@ -960,7 +960,7 @@ namespace AllaVik
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dc);
+                    ErrorHandling.ErrorHandling.HandleException(ex, _orderNumber, dealerCode);
                     throw ex;
                 }
                 finally
