@@ -114,7 +114,7 @@ namespace AllaVik.ErrorHandling
         }
         #endregion
 
-        #region Constructurs
+        #region Constructors
         /// <summary>
         /// creates an instance of the Lorneren Exception Class that contains a blank exception
         /// </summary>
