@@ -54,14 +54,14 @@ namespace CarrierPigeon.WebServiceClients
                 {
                     var httpsTransport = new HttpsTransportBindingElement();
                     httpsTransport.MaxBufferSize = factory.MaxBufferSize;
-                    httpsTransport.MaxReceivedMessageSize = factory.MaxMessageRecievedSize;
+                    httpsTransport.MaxReceivedMessageSize = factory.MaxMessageReceivedSize;
                     binding.Elements.Add(httpsTransport);
                 }
                 else
                 {
                     var httpTransport = new HttpTransportBindingElement();
                     httpTransport.MaxBufferSize = factory.MaxBufferSize;
-                    httpTransport.MaxReceivedMessageSize = factory.MaxMessageRecievedSize;
+                    httpTransport.MaxReceivedMessageSize = factory.MaxMessageReceivedSize;
                     binding.Elements.Add(httpTransport);
                 }
                 
@@ -73,7 +73,7 @@ namespace CarrierPigeon.WebServiceClients
                 // default of 1 gives a one-minute timeout and 0 gives none to speak of.
                 var binding = new BasicHttpBinding();
                 binding.MaxBufferSize = factory.MaxBufferSize;
-                binding.MaxReceivedMessageSize = factory.MaxMessageRecievedSize;
+                binding.MaxReceivedMessageSize = factory.MaxMessageReceivedSize;
                 binding.ReaderQuotas.MaxStringContentLength = factory.MaxStringSize;
                 binding.SendTimeout = new TimeSpan(0, factory.SendTimeout,0);
                 // These reader quotas override BasicHttpBinding's defaults, but

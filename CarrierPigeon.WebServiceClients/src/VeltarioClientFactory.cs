@@ -24,7 +24,7 @@ namespace CarrierPigeon.WebServiceClients
         /// 2147483647 is int.MaxValue, so by default there is no practical limit on message or
         /// buffer size.
         /// </summary>
-        internal int MaxMessageRecievedSize = 2147483647;
+        internal int MaxMessageReceivedSize = 2147483647;
         internal int MaxBufferSize = 2147483647;
         internal int MaxStringSize = 100000;
         internal int SendTimeout = 1;
@@ -93,7 +93,7 @@ namespace CarrierPigeon.WebServiceClients
 
         public VeltarioClientFactory OverrideMessageSizeDefaults(int messageSize, int bufferSize, int stringSize)
         {
-            MaxMessageRecievedSize = messageSize;
+            MaxMessageReceivedSize = messageSize;
             MaxBufferSize = bufferSize;
             MaxStringSize = stringSize;
             return this;

@@ -74,7 +74,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
         }
 
         /// <summary>
-        /// The only Autosoft route on the MessageRetrival path.
+        /// The only Autosoft route on the MessageRetrieval path.
         /// </summary>
         static AutosoftEndpoint DmsMessageRetrieval
         {
@@ -82,7 +82,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations
             {
                 return new AutosoftEndpoint
                     {
-                        Path = MessageRetrival,
+                        Path = MessageRetrieval,
                         Role = EndpointRole.Dms,
                         Transaction = IntegrationTransactionTypeEnum.AsyncMessageRetrieval,
                         Type = EndpointType.SoapInput

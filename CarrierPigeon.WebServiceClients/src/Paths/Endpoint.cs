@@ -49,7 +49,7 @@ namespace CarrierPigeon.WebServiceClients.Paths
 
         internal const string DMSSYNC = "/DMSService/Sync";
 
-        internal const string MessageRetrival = "/MessageRetrieval";
+        internal const string MessageRetrieval = "/MessageRetrieval";
 
         internal const string NorleRioOrder = "/Lorneren/PartOrder";
 

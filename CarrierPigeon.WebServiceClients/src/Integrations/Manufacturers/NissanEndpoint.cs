@@ -31,7 +31,7 @@ namespace CarrierPigeon.WebServiceClients.Integrations.Manufacturers
             }
         }
 
-        static NissanEndpoint NSHInformationiRetrieval
+        static NissanEndpoint NSHInformationRetrieval
         {
             get
             {
