@@ -124,13 +124,13 @@ namespace CarrierPigeon.WebServiceClients.Paths
         {
             // Only static non-public properties whose type is exactly the subclass count, so
             // public ones or ones typed as IEndpoint are skipped.
-            var innerClasses = endpointType.GetProperties(BindingFlags.NonPublic | BindingFlags.Static);
+            var properties = endpointType.GetProperties(BindingFlags.NonPublic | BindingFlags.Static);
             var endpoints = new List<IEndpoint>();
-            foreach (var innerClass in innerClasses)
+            foreach (var property in properties)
             {
-                if (innerClass.PropertyType == endpointType)
+                if (property.PropertyType == endpointType)
                 {
-                    var endpoint = (IEndpoint) innerClass.GetValue(null, null);
+                    var endpoint = (IEndpoint) property.GetValue(null, null);
                     endpoints.Add(endpoint);
                 }
             }
