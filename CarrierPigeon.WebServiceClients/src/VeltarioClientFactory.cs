@@ -21,11 +21,10 @@ namespace CarrierPigeon.WebServiceClients
         internal EndpointRole EndpointRole;
         internal bool IsUsingCompression;
         /// <summary>
-        /// 2147483647 is int.MaxValue, so by default there is no practical limit on message or
-        /// buffer size.
+        /// Both default to int.MaxValue, so there is no practical limit on message or buffer size.
         /// </summary>
-        internal int MaxMessageReceivedSize = 2147483647;
-        internal int MaxBufferSize = 2147483647;
+        internal int MaxMessageReceivedSize = int.MaxValue;
+        internal int MaxBufferSize = int.MaxValue;
         internal int MaxStringSize = 100000;
         internal int SendTimeout = 1;
         internal bool Secure;
