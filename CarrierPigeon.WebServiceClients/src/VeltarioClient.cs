@@ -190,14 +190,13 @@ namespace CarrierPigeon.WebServiceClients
         /// </summary>
         private Binding GetNoneBinding()
         {
-            TransportBindingElement aTransport = null;
-            aTransport = new HttpTransportBindingElement();
+            var aTransport = new HttpTransportBindingElement();
             // MaxBufferSize must equal MaxReceivedMessageSize for a buffered HTTP transport, so
             // the two 100000 values have to change together.
             aTransport.MaxReceivedMessageSize = 100000;
-            ((HttpTransportBindingElement)aTransport).AuthenticationScheme = System.Net.AuthenticationSchemes.Anonymous;
-            ((HttpTransportBindingElement)aTransport).KeepAliveEnabled = false;
-            ((HttpTransportBindingElement)aTransport).MaxBufferSize = 100000;
+            aTransport.AuthenticationScheme = System.Net.AuthenticationSchemes.Anonymous;
+            aTransport.KeepAliveEnabled = false;
+            aTransport.MaxBufferSize = 100000;
             var myTextMessageEncoding = new TextMessageEncodingBindingElement
                                             {
                                                 MessageVersion =
@@ -210,8 +209,7 @@ namespace CarrierPigeon.WebServiceClients
 
             // The encoding element comes before the transport, because a custom binding needs the
             // transport element last.
-            var customBinding = new CustomBinding(myTextMessageEncoding, aTransport);
-            return customBinding;
+            return new CustomBinding(myTextMessageEncoding, aTransport);
         }
 
         /// <summary>
@@ -228,8 +226,7 @@ namespace CarrierPigeon.WebServiceClients
             // separate factory.
             foreach (var op in factory.Endpoint.Contract.Operations)
             {
-                var dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                                           as DataContractSerializerOperationBehavior;
+                var dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 if (dataContractBehavior != null)
                 {
                     dataContractBehavior.MaxItemsInObjectGraph = int.MaxValue;

@@ -134,8 +134,7 @@ namespace CarrierPigeon.WebServiceClients
 
             // The encoding element goes first and the JMS transport last, since a custom binding
             // needs the transport at the end.
-            var aWmqBinding = new CustomBinding(textMessageEncodingBindingElement, soapJmsIbmTransportBindingElement) {Name = "IBM_Custom_Binding"};
-            return aWmqBinding;
+            return new CustomBinding(textMessageEncodingBindingElement, soapJmsIbmTransportBindingElement) {Name = "IBM_Custom_Binding"};
         }
 
         /// <summary>

@@ -111,9 +111,7 @@ namespace CarrierPigeon.WebServiceClients
                 throw new Exception("Cannot currently use compression with a queue client.");
             }
             var clientBehaviors = new VeltarioClientBehaviors(factory);
-            var client = new VeltarioQueueClient(endpoint.Binding, endpoint.Address) {Endpoint = {Behaviors = {clientBehaviors}}};
- 
-            return client;
+            return new VeltarioQueueClient(endpoint.Binding, endpoint.Address) {Endpoint = {Behaviors = {clientBehaviors}}};
         }
 
         public static implicit operator VeltarioClient(VeltarioClientFactory factory)
@@ -128,8 +126,7 @@ namespace CarrierPigeon.WebServiceClients
             // can deserialize.
             foreach (var op in client.Endpoint.Contract.Operations)
             {
-                var dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                                           as DataContractSerializerOperationBehavior;
+                var dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 if (dataContractBehavior != null)
                 {
                     dataContractBehavior.MaxItemsInObjectGraph = int.MaxValue;
