@@ -35,16 +35,16 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
                                                                                      new RepairOrderCanonical()
                                                                                  }
                                                     };
-            MemoryStream await = WriteObject(request);
-            var elements = GetElementsWithNilAttributes(await);
+            MemoryStream requestStream = WriteObject(request);
+            var elements = GetElementsWithNilAttributes(requestStream);
             // This confirms the input really has nil elements, so a later empty result proves the
             // stripping worked.
             Assert.IsTrue(elements.Any());
-            var message = CreateMessageFromStream(await);
-            ClientNilStripper Stripper = new ClientNilStripper();
+            var message = CreateMessageFromStream(requestStream);
+            ClientNilStripper stripper = new ClientNilStripper();
             // The client only supplies a channel argument. The inspector works on the message
             // passed by ref and may replace it.
-            Stripper.BeforeSendRequest(ref message,client.InnerChannel);
+            stripper.BeforeSendRequest(ref message,client.InnerChannel);
             var check = System.Xml.Linq.XDocument.Parse(message.ToString());
             // Match on the local name only, so nil is found under any namespace prefix.
             elements = check.Descendants().Elements().Where(x => x.Attributes().Any(y => y.Name.LocalName == "nil" && y.Value == "true")).ToList();
@@ -57,10 +57,10 @@ namespace CarrierPigeon.WebServiceClients.UnitTests
         /// </summary>
         private MemoryStream WriteObject(object input)
         {
-            var RequestStream = new MemoryStream();
+            var stream = new MemoryStream();
             var serializer = new DataContractSerializer(input.GetType());
-            serializer.WriteObject(RequestStream, input);
-            return RequestStream;
+            serializer.WriteObject(stream, input);
+            return stream;
         }
         private IEnumerable<XElement> GetElementsWithNilAttributes(MemoryStream stream)
         {
