@@ -75,11 +75,11 @@ namespace NorleRio.Main
                         // The installed launcher is read from the ASIP folder on the drive the program
                         // started from. For example, a start path of C:\Apps gives
                         // C:\ASIP\Lorneren\NorleRio\NorleRioLCH.exe.
-                        System.Version exeFile = new System.Version(System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath.Substring(0, 2) + "\\ASIP\\" + "Lorneren\\" + "NorleRio\\" + @"NorleRioLCH.exe").FileVersion); // Get the executable file version. 
-                        System.Version assemblyVeriosn = new System.Version("0.0.0.0");       // Set this to the correct version, whenever need to roll out 
+                        System.Version exeVersion = new System.Version(System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath.Substring(0, 2) + "\\ASIP\\" + "Lorneren\\" + "NorleRio\\" + @"NorleRioLCH.exe").FileVersion); // Get the executable file version. 
+                        System.Version assemblyVersion = new System.Version("0.0.0.0");       // Set this to the correct version, whenever need to roll out 
                         // The launcher is replaced only when the installed one is older than
-                        // assemblyVeriosn.
-                        if (exeFile < assemblyVeriosn)
+                        // assemblyVersion.
+                        if (exeVersion < assemblyVersion)
                         {
                             System.IO.FileInfo newFile = new System.IO.FileInfo("NorleRioLCH.xex");
                             System.Threading.Thread.Sleep(3000);
@@ -90,9 +90,9 @@ namespace NorleRio.Main
                         }
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    modComm.HandleException(exception1, "Main", false);
+                    modComm.HandleException(exception, "Main", false);
                 }
                // Update End
                 
@@ -143,9 +143,9 @@ namespace NorleRio.Main
                 // Read after the dealer form closes, so a name entered there is shown.
                 lblDealerName.Text = NorleRio.Configuration.ConfigManager.Settings.DealershipName;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                modComm.HandleException(exception2, "Main");
+                modComm.HandleException(exception, "Main");
             }
             finally
             {
@@ -208,26 +208,26 @@ namespace NorleRio.Main
                 case DialogResult.OK:
                     {
                         this.Visible = false;
-                        NorleRio.SendReturn.FrmReturn return2 = new NorleRio.SendReturn.FrmReturn();
-                        return2.ShowDialog(this);
+                        NorleRio.SendReturn.FrmReturn newReturn = new NorleRio.SendReturn.FrmReturn();
+                        newReturn.ShowDialog(this);
                         this.Visible = true;
-                        return2.Dispose();
+                        newReturn.Dispose();
                         break;
                     }
                 case DialogResult.Yes:
                     {
-                        NorleRio.SendReturn.FrmOpenReturn return3 = new NorleRio.SendReturn.FrmOpenReturn();
-                        return3.ShowDialog(this);
+                        NorleRio.SendReturn.FrmOpenReturn openReturn = new NorleRio.SendReturn.FrmOpenReturn();
+                        openReturn.ShowDialog(this);
                         // FrmReturn opens only when FrmOpenReturn has set a return number.
                         if (NorleRio.Common.CacheManager.ReturnNum != string.Empty)
                         {
                             this.Visible = false;
-                            NorleRio.SendReturn.FrmReturn return4 = new NorleRio.SendReturn.FrmReturn();
-                            return4.ShowDialog(this);
+                            NorleRio.SendReturn.FrmReturn savedReturn = new NorleRio.SendReturn.FrmReturn();
+                            savedReturn.ShowDialog(this);
                             this.Visible = true;
-                            return4.Dispose();
+                            savedReturn.Dispose();
                         }
-                        return3.Dispose();
+                        openReturn.Dispose();
                         break;
                     }
             }
@@ -274,9 +274,9 @@ namespace NorleRio.Main
                     reader.Close();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                NorleRio.Common.modComm.HandleException(exception2, "BACExists");
+                NorleRio.Common.modComm.HandleException(exception, "BACExists");
             }
             finally
             {
