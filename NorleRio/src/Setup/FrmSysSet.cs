@@ -16,24 +16,24 @@ namespace NorleRio.Setup
         private readonly DataTable _Passwords = new DataTable();
 
         private IContainer components;
-        private Panel panel1;
+        private Panel pnlSqlServer;
         private Button btnExit;
         private Button btnSave;
-        internal Label DealerInfo;
+        internal Label lblTitle;
         private GroupBox gbSqlServer;
         internal TextBox txtServer;
-        internal Label Label13;
-        internal Label Label18;
+        internal Label lblServer;
+        internal Label lblNoSpaces;
         internal Label Label3;
-        private Panel panel2;
-        private GroupBox groupBox1;
+        private Panel pnlPasswords;
+        private GroupBox gbPasswords;
         internal TextBox txtDeletePassword;
         internal Label lblDeletePassword;
         internal Label label4;
         internal TextBox txtSystemSettingsPassword;
         internal Label lblSystemSettingsPassword;
-        private Label label1;
-        private TableLayoutPanel tableLayoutPanel2;
+        private Label lblCaseSensitive;
+        private TableLayoutPanel tblContent;
         private TableLayoutPanel tblForm;
         private TableLayoutPanel tblButtonRow;
         #endregion Fields
@@ -298,52 +298,52 @@ namespace NorleRio.Setup
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmSysSet));
-            panel1 = new Panel();
+            pnlSqlServer = new Panel();
             gbSqlServer = new GroupBox();
             txtServer = new TextBox();
-            Label13 = new Label();
-            Label18 = new Label();
+            lblServer = new Label();
+            lblNoSpaces = new Label();
             Label3 = new Label();
             btnExit = new Button();
             btnSave = new Button();
-            DealerInfo = new Label();
-            panel2 = new Panel();
-            groupBox1 = new GroupBox();
-            label1 = new Label();
+            lblTitle = new Label();
+            pnlPasswords = new Panel();
+            gbPasswords = new GroupBox();
+            lblCaseSensitive = new Label();
             txtSystemSettingsPassword = new TextBox();
             lblSystemSettingsPassword = new Label();
             txtDeletePassword = new TextBox();
             lblDeletePassword = new Label();
             label4 = new Label();
             tblForm = new TableLayoutPanel();
-            tableLayoutPanel2 = new TableLayoutPanel();
+            tblContent = new TableLayoutPanel();
             tblButtonRow = new TableLayoutPanel();
-            panel1.SuspendLayout();
+            pnlSqlServer.SuspendLayout();
             gbSqlServer.SuspendLayout();
-            panel2.SuspendLayout();
-            groupBox1.SuspendLayout();
+            pnlPasswords.SuspendLayout();
+            gbPasswords.SuspendLayout();
             tblForm.SuspendLayout();
-            tableLayoutPanel2.SuspendLayout();
+            tblContent.SuspendLayout();
             tblButtonRow.SuspendLayout();
             SuspendLayout();
             //
-            // panel1
+            // pnlSqlServer
             //
-            panel1.BackColor = Color.FromArgb(200, 209, 218);
-            tableLayoutPanel2.SetColumnSpan(panel1, 2);
-            panel1.Controls.Add(gbSqlServer);
-            panel1.Controls.Add(Label3);
-            panel1.Dock = DockStyle.Fill;
-            panel1.Location = new Point(3, 3);
-            panel1.Name = "panel1";
-            panel1.Size = new Size(772, 79);
-            panel1.TabIndex = 0;
+            pnlSqlServer.BackColor = Color.FromArgb(200, 209, 218);
+            tblContent.SetColumnSpan(pnlSqlServer, 2);
+            pnlSqlServer.Controls.Add(gbSqlServer);
+            pnlSqlServer.Controls.Add(Label3);
+            pnlSqlServer.Dock = DockStyle.Fill;
+            pnlSqlServer.Location = new Point(3, 3);
+            pnlSqlServer.Name = "pnlSqlServer";
+            pnlSqlServer.Size = new Size(772, 79);
+            pnlSqlServer.TabIndex = 0;
             //
             // gbSqlServer
             //
             gbSqlServer.Controls.Add(txtServer);
-            gbSqlServer.Controls.Add(Label13);
-            gbSqlServer.Controls.Add(Label18);
+            gbSqlServer.Controls.Add(lblServer);
+            gbSqlServer.Controls.Add(lblNoSpaces);
             gbSqlServer.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             gbSqlServer.Location = new Point(4, 4);
             gbSqlServer.Name = "gbSqlServer";
@@ -363,25 +363,25 @@ namespace NorleRio.Setup
             txtServer.TabIndex = 0;
             txtServer.TextChanged += new EventHandler(TxtServerTextChanged);
             //
-            // Label13
+            // lblServer
             //
-            Label13.AutoSize = true;
-            Label13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            Label13.Location = new Point(11, 24);
-            Label13.Name = "Label13";
-            Label13.Size = new Size(65, 13);
-            Label13.TabIndex = 74;
-            Label13.Text = "SQL Server:";
+            lblServer.AutoSize = true;
+            lblServer.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblServer.Location = new Point(11, 24);
+            lblServer.Name = "lblServer";
+            lblServer.Size = new Size(65, 13);
+            lblServer.TabIndex = 74;
+            lblServer.Text = "SQL Server:";
             //
-            // Label18
+            // lblNoSpaces
             //
-            Label18.AutoSize = true;
-            Label18.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            Label18.Location = new Point(11, 37);
-            Label18.Name = "Label18";
-            Label18.Size = new Size(64, 13);
-            Label18.TabIndex = 75;
-            Label18.Text = "(No spaces)";
+            lblNoSpaces.AutoSize = true;
+            lblNoSpaces.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblNoSpaces.Location = new Point(11, 37);
+            lblNoSpaces.Name = "lblNoSpaces";
+            lblNoSpaces.Size = new Size(64, 13);
+            lblNoSpaces.TabIndex = 75;
+            lblNoSpaces.Text = "(No spaces)";
             //
             // Label3
             //
@@ -420,53 +420,53 @@ namespace NorleRio.Setup
             btnSave.UseVisualStyleBackColor = false;
             btnSave.Click += new EventHandler(BtnSaveClick);
             //
-            // DealerInfo
+            // lblTitle
             //
-            DealerInfo.AutoSize = true;
-            DealerInfo.BackColor = Color.Transparent;
-            DealerInfo.Dock = DockStyle.Fill;
-            DealerInfo.Font = new Font("Microsoft Sans Serif", 24F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            DealerInfo.ForeColor = Color.FromArgb(213, 137, 36);
-            DealerInfo.Location = new Point(3, 0);
-            DealerInfo.Name = "DealerInfo";
-            DealerInfo.Size = new Size(778, 50);
-            DealerInfo.TabIndex = 57;
-            DealerInfo.Text = "System Settings";
-            DealerInfo.TextAlign = ContentAlignment.MiddleCenter;
+            lblTitle.AutoSize = true;
+            lblTitle.BackColor = Color.Transparent;
+            lblTitle.Dock = DockStyle.Fill;
+            lblTitle.Font = new Font("Microsoft Sans Serif", 24F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            lblTitle.ForeColor = Color.FromArgb(213, 137, 36);
+            lblTitle.Location = new Point(3, 0);
+            lblTitle.Name = "lblTitle";
+            lblTitle.Size = new Size(778, 50);
+            lblTitle.TabIndex = 57;
+            lblTitle.Text = "System Settings";
+            lblTitle.TextAlign = ContentAlignment.MiddleCenter;
             //
-            // panel2
+            // pnlPasswords
             //
-            panel2.BackColor = Color.FromArgb(200, 209, 218);
-            panel2.Controls.Add(groupBox1);
-            panel2.Controls.Add(label4);
-            panel2.Location = new Point(3, 88);
-            panel2.Name = "panel2";
-            panel2.Size = new Size(287, 323);
-            panel2.TabIndex = 58;
+            pnlPasswords.BackColor = Color.FromArgb(200, 209, 218);
+            pnlPasswords.Controls.Add(gbPasswords);
+            pnlPasswords.Controls.Add(label4);
+            pnlPasswords.Location = new Point(3, 88);
+            pnlPasswords.Name = "pnlPasswords";
+            pnlPasswords.Size = new Size(287, 323);
+            pnlPasswords.TabIndex = 58;
             //
-            // groupBox1
+            // gbPasswords
             //
-            groupBox1.Controls.Add(label1);
-            groupBox1.Controls.Add(txtSystemSettingsPassword);
-            groupBox1.Controls.Add(lblSystemSettingsPassword);
-            groupBox1.Controls.Add(txtDeletePassword);
-            groupBox1.Controls.Add(lblDeletePassword);
-            groupBox1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            groupBox1.Location = new Point(4, 4);
-            groupBox1.Name = "groupBox1";
-            groupBox1.Size = new Size(280, 316);
-            groupBox1.TabIndex = 1;
-            groupBox1.TabStop = false;
-            groupBox1.Text = "Passwords:";
+            gbPasswords.Controls.Add(lblCaseSensitive);
+            gbPasswords.Controls.Add(txtSystemSettingsPassword);
+            gbPasswords.Controls.Add(lblSystemSettingsPassword);
+            gbPasswords.Controls.Add(txtDeletePassword);
+            gbPasswords.Controls.Add(lblDeletePassword);
+            gbPasswords.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            gbPasswords.Location = new Point(4, 4);
+            gbPasswords.Name = "gbPasswords";
+            gbPasswords.Size = new Size(280, 316);
+            gbPasswords.TabIndex = 1;
+            gbPasswords.TabStop = false;
+            gbPasswords.Text = "Passwords:";
             //
-            // label1
+            // lblCaseSensitive
             //
-            label1.AutoSize = true;
-            label1.Location = new Point(11, 16);
-            label1.Name = "label1";
-            label1.Size = new Size(178, 13);
-            label1.TabIndex = 77;
-            label1.Text = "Passwords are case sensitive.";
+            lblCaseSensitive.AutoSize = true;
+            lblCaseSensitive.Location = new Point(11, 16);
+            lblCaseSensitive.Name = "lblCaseSensitive";
+            lblCaseSensitive.Size = new Size(178, 13);
+            lblCaseSensitive.TabIndex = 77;
+            lblCaseSensitive.Text = "Passwords are case sensitive.";
             //
             // txtSystemSettingsPassword
             //
@@ -521,8 +521,8 @@ namespace NorleRio.Setup
             //
             tblForm.ColumnCount = 1;
             tblForm.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            tblForm.Controls.Add(tableLayoutPanel2, 0, 1);
-            tblForm.Controls.Add(DealerInfo, 0, 0);
+            tblForm.Controls.Add(tblContent, 0, 1);
+            tblForm.Controls.Add(lblTitle, 0, 0);
             tblForm.Controls.Add(tblButtonRow, 0, 2);
             tblForm.Dock = DockStyle.Fill;
             tblForm.Location = new Point(0, 0);
@@ -535,21 +535,21 @@ namespace NorleRio.Setup
             tblForm.Size = new Size(784, 562);
             tblForm.TabIndex = 60;
             //
-            // tableLayoutPanel2
+            // tblContent
             //
-            tableLayoutPanel2.ColumnCount = 2;
-            tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            tableLayoutPanel2.Controls.Add(panel1, 0, 0);
-            tableLayoutPanel2.Controls.Add(panel2, 0, 1);
-            tableLayoutPanel2.Dock = DockStyle.Fill;
-            tableLayoutPanel2.Location = new Point(3, 53);
-            tableLayoutPanel2.Name = "tableLayoutPanel2";
-            tableLayoutPanel2.RowCount = 2;
-            tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 85F));
-            tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            tableLayoutPanel2.Size = new Size(778, 476);
-            tableLayoutPanel2.TabIndex = 59;
+            tblContent.ColumnCount = 2;
+            tblContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            tblContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            tblContent.Controls.Add(pnlSqlServer, 0, 0);
+            tblContent.Controls.Add(pnlPasswords, 0, 1);
+            tblContent.Dock = DockStyle.Fill;
+            tblContent.Location = new Point(3, 53);
+            tblContent.Name = "tblContent";
+            tblContent.RowCount = 2;
+            tblContent.RowStyles.Add(new RowStyle(SizeType.Absolute, 85F));
+            tblContent.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            tblContent.Size = new Size(778, 476);
+            tblContent.TabIndex = 59;
             //
             // tblButtonRow
             //
@@ -585,17 +585,17 @@ namespace NorleRio.Setup
             Load += new EventHandler(FrmSysSetLoad);
             VisibleChanged += new EventHandler(FrmSysSetVisibleChanged);
             Resize += new EventHandler(FrmSysSetResize);
-            panel1.ResumeLayout(false);
-            panel1.PerformLayout();
+            pnlSqlServer.ResumeLayout(false);
+            pnlSqlServer.PerformLayout();
             gbSqlServer.ResumeLayout(false);
             gbSqlServer.PerformLayout();
-            panel2.ResumeLayout(false);
-            panel2.PerformLayout();
-            groupBox1.ResumeLayout(false);
-            groupBox1.PerformLayout();
+            pnlPasswords.ResumeLayout(false);
+            pnlPasswords.PerformLayout();
+            gbPasswords.ResumeLayout(false);
+            gbPasswords.PerformLayout();
             tblForm.ResumeLayout(false);
             tblForm.PerformLayout();
-            tableLayoutPanel2.ResumeLayout(false);
+            tblContent.ResumeLayout(false);
             tblButtonRow.ResumeLayout(false);
             ResumeLayout(false);
         }
