@@ -13,7 +13,7 @@ namespace NorleRio
     {
         internal Label lblMessage;
         private Button btnOk;
-        private PictureBox PictureBox1;
+        private PictureBox pbIcon;
 
         internal frmClose()
         {
@@ -37,11 +37,11 @@ namespace NorleRio
         {
             this.lblMessage = new Label();
             this.btnOk = new Button();
-            this.PictureBox1 = new PictureBox();
-            this.PictureBox1.Image = Resources.error;
-            this.PictureBox1.Location = new Point(12, 12);
-            this.PictureBox1.Size = new Size(0x23, 0x2a);
-            this.PictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.pbIcon = new PictureBox();
+            this.pbIcon.Image = Resources.error;
+            this.pbIcon.Location = new Point(12, 12);
+            this.pbIcon.Size = new Size(0x23, 0x2a);
+            this.pbIcon.SizeMode = PictureBoxSizeMode.StretchImage;
             this.lblMessage.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblMessage.ForeColor = Color.White;
             this.lblMessage.Location = new Point(0x47, 12);
@@ -62,7 +62,7 @@ namespace NorleRio
             this.ControlBox = false;
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.lblMessage);
-            this.Controls.Add(this.PictureBox1);
+            this.Controls.Add(this.pbIcon);
             this.Name = "frmClose";
             this.Text = "NorleRio";
             this.TopMost = true;

@@ -13,7 +13,7 @@ namespace NorleRio.Dialogs
     internal class FrmLoad : Form
     {
         private IContainer components;
-        internal ASProgressBar.ASProgressBar AsProgressBar1;
+        internal ASProgressBar.ASProgressBar progressBar;
         internal Label lblMessage;
 
         internal FrmLoad()
@@ -57,14 +57,14 @@ namespace NorleRio.Dialogs
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmLoad));
-            this.AsProgressBar1 = new ASProgressBar.ASProgressBar();
+            this.progressBar = new ASProgressBar.ASProgressBar();
             this.lblMessage = new Label();
             base.SuspendLayout();
-            this.AsProgressBar1.Location = new Point(0x3a, 0x39);
-            this.AsProgressBar1.Name = "AsProgressBar1";
-            this.AsProgressBar1.Size = new Size(0x132, 40);
-            this.AsProgressBar1.TabIndex = 0;
-            this.AsProgressBar1.TabStop = false;
+            this.progressBar.Location = new Point(0x3a, 0x39);
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new Size(0x132, 40);
+            this.progressBar.TabIndex = 0;
+            this.progressBar.TabStop = false;
             this.lblMessage.AutoSize = true;
             this.lblMessage.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblMessage.ForeColor = Color.White;
@@ -82,7 +82,7 @@ namespace NorleRio.Dialogs
             base.ClientSize = new Size(0x194, 0x70);
             base.ControlBox = false;
             base.Controls.Add(this.lblMessage);
-            base.Controls.Add(this.AsProgressBar1);
+            base.Controls.Add(this.progressBar);
             base.Icon = (Icon)resources.GetObject("$this.Icon");
             this.MaximumSize = new Size(420, 150);
             this.MinimumSize = new Size(420, 150);

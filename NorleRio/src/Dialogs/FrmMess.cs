@@ -17,8 +17,8 @@ namespace NorleRio.Dialogs
         internal CheckBox Img_Flag;
         private IContainer components;
         internal Label lblMessage;
-        private Panel Panel1;
-        private PictureBox PictureBox1;
+        private Panel pnlMessage;
+        private PictureBox pbIcon;
         internal CheckBox Warn_Flag;
 
         internal FrmMess()
@@ -46,15 +46,15 @@ namespace NorleRio.Dialogs
             // Img_Flag wins over Warn_Flag; with neither ticked the error icon shows.
             if (this.Img_Flag.Checked)
             {
-                this.PictureBox1.Image = Resources.check;
+                this.pbIcon.Image = Resources.check;
             }
             else if (this.Warn_Flag.Checked)
             {
-                this.PictureBox1.Image = Resources.warning;
+                this.pbIcon.Image = Resources.warning;
             }
             else
             {
-                this.PictureBox1.Image = Resources.error;
+                this.pbIcon.Image = Resources.error;
             }
             FormManager.CloseWaitForm();
         }
@@ -71,27 +71,27 @@ namespace NorleRio.Dialogs
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmMess));
-            this.PictureBox1 = new PictureBox();
-            this.Panel1 = new Panel();
+            this.pbIcon = new PictureBox();
+            this.pnlMessage = new Panel();
             this.lblMessage = new Label();
             this.Img_Flag = new CheckBox();
             this.Warn_Flag = new CheckBox();
             this.btnOk = new Button();
-            ((ISupportInitialize) this.PictureBox1).BeginInit();
-            this.Panel1.SuspendLayout();
+            ((ISupportInitialize) this.pbIcon).BeginInit();
+            this.pnlMessage.SuspendLayout();
             base.SuspendLayout();
-            this.PictureBox1.Location = new Point(12, 12);
-            this.PictureBox1.Name = "PictureBox1";
-            this.PictureBox1.Size = new Size(0x23, 0x2a);
-            this.PictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
-            this.PictureBox1.TabIndex = 0;
-            this.PictureBox1.TabStop = false;
-            this.Panel1.AutoScroll = true;
-            this.Panel1.Controls.Add(this.lblMessage);
-            this.Panel1.Location = new Point(0x47, 12);
-            this.Panel1.Name = "Panel1";
-            this.Panel1.Size = new Size(0x138, 0x5c);
-            this.Panel1.TabIndex = 1;
+            this.pbIcon.Location = new Point(12, 12);
+            this.pbIcon.Name = "pbIcon";
+            this.pbIcon.Size = new Size(0x23, 0x2a);
+            this.pbIcon.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.pbIcon.TabIndex = 0;
+            this.pbIcon.TabStop = false;
+            this.pnlMessage.AutoScroll = true;
+            this.pnlMessage.Controls.Add(this.lblMessage);
+            this.pnlMessage.Location = new Point(0x47, 12);
+            this.pnlMessage.Name = "pnlMessage";
+            this.pnlMessage.Size = new Size(0x138, 0x5c);
+            this.pnlMessage.TabIndex = 1;
             this.lblMessage.AutoSize = true;
             this.lblMessage.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblMessage.ForeColor = Color.White;
@@ -133,8 +133,8 @@ namespace NorleRio.Dialogs
             base.Controls.Add(this.btnOk);
             base.Controls.Add(this.Warn_Flag);
             base.Controls.Add(this.Img_Flag);
-            base.Controls.Add(this.Panel1);
-            base.Controls.Add(this.PictureBox1);
+            base.Controls.Add(this.pnlMessage);
+            base.Controls.Add(this.pbIcon);
             this.ForeColor = Color.Black;
             base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
@@ -144,9 +144,9 @@ namespace NorleRio.Dialogs
             base.Name = "FrmMess";
             this.Text = "ASI";
             base.Load += new EventHandler(this.FrmMessLoad);
-            ((ISupportInitialize) this.PictureBox1).EndInit();
-            this.Panel1.ResumeLayout(false);
-            this.Panel1.PerformLayout();
+            ((ISupportInitialize) this.pbIcon).EndInit();
+            this.pnlMessage.ResumeLayout(false);
+            this.pnlMessage.PerformLayout();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

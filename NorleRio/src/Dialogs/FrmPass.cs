@@ -16,7 +16,7 @@ namespace NorleRio.Dialogs
     {
         internal Button btnCancel;
         internal Button btnLogin;
-        internal Label Label13;
+        internal Label lblPassword;
         private IContainer components;
         internal Label lblIncorrect;
         private Label lblMessage;
@@ -105,7 +105,7 @@ namespace NorleRio.Dialogs
             this.btnCancel = new Button();
             this.btnLogin = new Button();
             this.txtPass = new TextBox();
-            this.Label13 = new Label();
+            this.lblPassword = new Label();
             this.lblMessage = new Label();
             base.SuspendLayout();
             this.lblIncorrect.AutoSize = true;
@@ -143,13 +143,13 @@ namespace NorleRio.Dialogs
             this.txtPass.PasswordChar = '*';
             this.txtPass.Size = new Size(0xdb, 20);
             this.txtPass.TabIndex = 0x26;
-            this.Label13.AutoSize = true;
-            this.Label13.ForeColor = Color.White;
-            this.Label13.Location = new Point(0x1f, 0x3d);
-            this.Label13.Name = "Label13";
-            this.Label13.Size = new Size(0x38, 13);
-            this.Label13.TabIndex = 40;
-            this.Label13.Text = "Password:";
+            this.lblPassword.AutoSize = true;
+            this.lblPassword.ForeColor = Color.White;
+            this.lblPassword.Location = new Point(0x1f, 0x3d);
+            this.lblPassword.Name = "lblPassword";
+            this.lblPassword.Size = new Size(0x38, 13);
+            this.lblPassword.TabIndex = 40;
+            this.lblPassword.Text = "Password:";
             this.lblMessage.AutoSize = true;
             this.lblMessage.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblMessage.ForeColor = Color.White;
@@ -169,7 +169,7 @@ namespace NorleRio.Dialogs
             base.Controls.Add(this.btnCancel);
             base.Controls.Add(this.btnLogin);
             base.Controls.Add(this.txtPass);
-            base.Controls.Add(this.Label13);
+            base.Controls.Add(this.lblPassword);
             base.Icon = (Icon) resources.GetObject("$this.Icon");
             this.MaximumSize = new Size(0x159, 0xa6);
             this.MinimumSize = new Size(0x159, 0xa6);

@@ -12,9 +12,9 @@ namespace NorleRio.Dialogs
     /// </summary>
     internal class FrmWait : Form
     {
-        internal ASProgressBar.ASProgressBar AsProgressBar1;
+        internal ASProgressBar.ASProgressBar progressBar;
         private IContainer components;
-        internal Label Label1;
+        internal Label lblMessage;
 
         internal FrmWait()
         {
@@ -51,31 +51,31 @@ namespace NorleRio.Dialogs
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmWait));
-            this.Label1 = new Label();
-            this.AsProgressBar1 = new ASProgressBar.ASProgressBar();
+            this.lblMessage = new Label();
+            this.progressBar = new ASProgressBar.ASProgressBar();
             base.SuspendLayout();
-            this.Label1.AutoSize = true;
-            this.Label1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.Label1.ForeColor = Color.White;
-            this.Label1.Location = new Point(7, 9);
-            this.Label1.MaximumSize = new Size(320, 0);
-            this.Label1.MinimumSize = new Size(320, 0);
-            this.Label1.Name = "Label1";
-            this.Label1.Size = new Size(320, 40);
-            this.Label1.TabIndex = 0;
-            this.Label1.Text = "Communicating with Lorneren.\r\nPlease be patient.";
-            this.Label1.TextAlign = ContentAlignment.MiddleCenter;
-            this.AsProgressBar1.Location = new Point(15, 0x44);
-            this.AsProgressBar1.Name = "AsProgressBar1";
-            this.AsProgressBar1.Size = new Size(0x132, 40);
-            this.AsProgressBar1.TabIndex = 1;
+            this.lblMessage.AutoSize = true;
+            this.lblMessage.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblMessage.ForeColor = Color.White;
+            this.lblMessage.Location = new Point(7, 9);
+            this.lblMessage.MaximumSize = new Size(320, 0);
+            this.lblMessage.MinimumSize = new Size(320, 0);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new Size(320, 40);
+            this.lblMessage.TabIndex = 0;
+            this.lblMessage.Text = "Communicating with Lorneren.\r\nPlease be patient.";
+            this.lblMessage.TextAlign = ContentAlignment.MiddleCenter;
+            this.progressBar.Location = new Point(15, 0x44);
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new Size(0x132, 40);
+            this.progressBar.TabIndex = 1;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(0x41, 0x62, 0x97);
             base.ClientSize = new Size(0x14b, 0x70);
             base.ControlBox = false;
-            base.Controls.Add(this.AsProgressBar1);
-            base.Controls.Add(this.Label1);
+            base.Controls.Add(this.progressBar);
+            base.Controls.Add(this.lblMessage);
             base.Icon = (Icon) resources.GetObject("$this.Icon");
             this.MaximumSize = new Size(0x15b, 150);
             this.MinimumSize = new Size(0x15b, 150);

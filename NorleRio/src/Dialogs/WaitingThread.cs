@@ -15,7 +15,7 @@ namespace NorleRio.Dialogs
                 if (CacheManager.SendErrors)
                 {
                     waitForm.Text = "Sending Errors to Contoso";
-                    waitForm.Label1.Text = "Please call Contoso Parts & Service Support for assistance.";
+                    waitForm.lblMessage.Text = "Please call Contoso Parts & Service Support for assistance.";
                 }
                 waitForm.ShowDialog();
                 waitForm.Dispose();
