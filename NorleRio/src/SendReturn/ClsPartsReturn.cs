@@ -268,18 +268,18 @@ namespace NorleRio.SendReturn {
                 
                 this._FileSize = info.Length.ToString();
 
-                using(TextReader tw = File.OpenText(file.ToString())) {
+                using(TextReader reader = File.OpenText(file.ToString())) {
 
-                    this._FileText = tw.ReadToEnd();
+                    this._FileText = reader.ReadToEnd();
 
                 }
 
                 File.Delete(file.ToString());
             }
 
-            void WriteTextFile(string ResponseFile) {
+            void WriteTextFile(string textFile) {
 
-                using(TextWriter tw = File.CreateText(ResponseFile)) {
+                using(TextWriter tw = File.CreateText(textFile)) {
 
                     // The record order is fixed: one ident line, one header line, one line per
                     // part, then one trailer line.

@@ -23,7 +23,7 @@ namespace NorleRio.Order.OrderStatus
 
         private IContainer components;
         internal Label lblTitle;
-        private Panel panel1;
+        private Panel pnlContent;
         private GroupBox gbFind;
         internal Label lblReferNum;
         internal TextBox txtReferNum;
@@ -153,7 +153,7 @@ namespace NorleRio.Order.OrderStatus
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmOrderStatusMenu));
             lblTitle = new Label();
-            panel1 = new Panel();
+            pnlContent = new Panel();
             gbFind = new GroupBox();
             lblReferNum = new Label();
             txtReferNum = new TextBox();
@@ -164,7 +164,7 @@ namespace NorleRio.Order.OrderStatus
             btnView = new Button();
             tblForm = new TableLayoutPanel();
             tblButtonRow = new TableLayoutPanel();
-            panel1.SuspendLayout();
+            pnlContent.SuspendLayout();
             gbFind.SuspendLayout();
             gbOrders.SuspendLayout();
             ((ISupportInitialize)ugOrders).BeginInit();
@@ -186,17 +186,17 @@ namespace NorleRio.Order.OrderStatus
             lblTitle.Text = "Order Status";
             lblTitle.TextAlign = ContentAlignment.MiddleCenter;
             //
-            // panel1
+            // pnlContent
             //
-            panel1.BackColor = Color.FromArgb(200, 209, 218);
-            panel1.Controls.Add(gbOrders);
-            panel1.Controls.Add(gbFind);
-            panel1.Dock = DockStyle.Fill;
-            panel1.Location = new Point(3, 53);
-            panel1.Name = "panel1";
-            panel1.Padding = new Padding(4);
-            panel1.Size = new Size(778, 476);
-            panel1.TabIndex = 0;
+            pnlContent.BackColor = Color.FromArgb(200, 209, 218);
+            pnlContent.Controls.Add(gbOrders);
+            pnlContent.Controls.Add(gbFind);
+            pnlContent.Dock = DockStyle.Fill;
+            pnlContent.Location = new Point(3, 53);
+            pnlContent.Name = "pnlContent";
+            pnlContent.Padding = new Padding(4);
+            pnlContent.Size = new Size(778, 476);
+            pnlContent.TabIndex = 0;
             //
             // gbFind
             //
@@ -306,7 +306,7 @@ namespace NorleRio.Order.OrderStatus
             tblForm.ColumnCount = 1;
             tblForm.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tblForm.Controls.Add(lblTitle, 0, 0);
-            tblForm.Controls.Add(panel1, 0, 1);
+            tblForm.Controls.Add(pnlContent, 0, 1);
             tblForm.Controls.Add(tblButtonRow, 0, 2);
             tblForm.Dock = DockStyle.Fill;
             tblForm.Location = new Point(0, 0);
@@ -351,7 +351,7 @@ namespace NorleRio.Order.OrderStatus
             Load += new EventHandler(FrmOrderStatusMenuLoad);
             VisibleChanged += new EventHandler(FrmOrderStatusMenuVisibleChanged);
             Resize += new EventHandler(FrmOrderStatusMenuResize);
-            panel1.ResumeLayout(false);
+            pnlContent.ResumeLayout(false);
             gbFind.ResumeLayout(false);
             gbFind.PerformLayout();
             gbOrders.ResumeLayout(false);

@@ -333,7 +333,7 @@ namespace NorleRio.Order.SendOrder
         }
 
         /// <summary>
-        /// The order as Lorneren takes it. An acknowledgement (004 ClsOrderStatus.LoadClass) gives
+        /// The order as Lorneren takes it. An acknowledgement (AllaVik's ClsOrderStatus.LoadClass) gives
         /// the dealer's order number in OrderReferenceNumber and the reference number in
         /// DealerOrderNumber, so the order is sent the same way.
         /// </summary>
