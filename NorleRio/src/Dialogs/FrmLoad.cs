@@ -33,7 +33,7 @@ namespace NorleRio.Dialogs
                 Application.DoEvents();
                 // Pumps messages without pausing until the entry is missing or false; a missing
                 // entry ends the wait just as false does.
-                for (object i = CacheManager.GetDynamicData("SHOWLOADFORM"); (i != null) && ((bool) i); i = CacheManager.GetDynamicData("SHOWLOADFORM"))
+                for (object show = CacheManager.GetDynamicData("SHOWLOADFORM"); (show != null) && ((bool) show); show = CacheManager.GetDynamicData("SHOWLOADFORM"))
                 {
                     Application.DoEvents();
                 }

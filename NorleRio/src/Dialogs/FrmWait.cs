@@ -31,7 +31,7 @@ namespace NorleRio.Dialogs
             Application.DoEvents();
             // Polls every 250 ms, so the box can take up to a quarter second to close and repaints
             // only between polls.
-            for (object i = CacheManager.GetDynamicData("SHOWWAITFORM"); (i != null) && ((bool) i); i = CacheManager.GetDynamicData("SHOWWAITFORM"))
+            for (object show = CacheManager.GetDynamicData("SHOWWAITFORM"); (show != null) && ((bool) show); show = CacheManager.GetDynamicData("SHOWWAITFORM"))
             {
                 Application.DoEvents();
                 Thread.Sleep(250);
