@@ -24,7 +24,7 @@ namespace NorleRio
             InitializeComponent();
         }
 
-        private void FrmMainLoad1(object sender, EventArgs e)
+        private void FrmMainLoad(object sender, EventArgs e)
         {
             int h, w;
             Rectangle workingArea = Screen.PrimaryScreen.Bounds;
@@ -36,7 +36,7 @@ namespace NorleRio
             this.Top = (h - this.Height) / 2;            
         }
 
-        private void FrmMainShown1(object sender, EventArgs e)
+        private void FrmMainShown(object sender, EventArgs e)
         {
             // Paints the splash now, because the loop below keeps this handler running until the
             // update check ends.
@@ -183,8 +183,8 @@ namespace NorleRio
             Icon = ((System.Drawing.Icon) (resources.GetObject("$this.Icon")));
             Name = "FrmMain";
             Text = "NorleRio Workbench";
-            Load += new System.EventHandler(FrmMainLoad1);
-            Shown += new System.EventHandler(FrmMainShown1);
+            Load += new System.EventHandler(FrmMainLoad);
+            Shown += new System.EventHandler(FrmMainShown);
             panTitle.ResumeLayout(false);
             panTitle.PerformLayout();
             ((System.ComponentModel.ISupportInitialize) (pictureBox1)).EndInit();
