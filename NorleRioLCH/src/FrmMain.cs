@@ -43,11 +43,11 @@ namespace NorleRio
             this.Refresh();
             try
             {
-                var VersionInfo = new VersionInfo();
-                VersionInfo.DoWork += VersionInfo.VersionInfoService;
-                VersionInfo.RunWorkerAsync();
+                var worker = new VersionInfo();
+                worker.DoWork += VersionInfo.VersionInfoService;
+                worker.RunWorkerAsync();
                 // Pumps messages while the worker runs so the splash stays responsive.
-                while (VersionInfo.IsBusy)
+                while (worker.IsBusy)
                 {
                     Application.DoEvents();
                 }
@@ -76,8 +76,8 @@ namespace NorleRio
                     CacheManager.Error_Flag = true;
                     CacheManager.Error_Text = "NorleRio Workbench is unable to run.  Call VeltaRio";
                     CacheManager.Error_Title = "Load Failed";
-                    var MS = new FrmMess();
-                    MS.ShowDialog();
+                    var errorMess = new FrmMess();
+                    errorMess.ShowDialog();
                 }
                 try
                 {
