@@ -27,8 +27,8 @@ namespace NorleRio
         private void FrmMainLoad(object sender, EventArgs e)
         {
             int h, w;
-            Rectangle workingArea = Screen.PrimaryScreen.Bounds;
-            h = workingArea.Height;
+            Rectangle bounds = Screen.PrimaryScreen.Bounds;
+            h = bounds.Height;
             w = Screen.PrimaryScreen.Bounds.Width;
             // Centers on the primary screen's full bounds. For example, a 450-pixel-wide form on a
             // 1920-pixel screen gets Left = (1920 - 450) / 2 = 735.

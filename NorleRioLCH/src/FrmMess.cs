@@ -72,8 +72,8 @@ namespace NorleRio
         private void FrmMessLoad(object sender, EventArgs e)
         {
             int h, w;
-            Rectangle workingArea = Screen.PrimaryScreen.Bounds;
-            h = workingArea.Height;
+            Rectangle bounds = Screen.PrimaryScreen.Bounds;
+            h = bounds.Height;
             w = Screen.PrimaryScreen.Bounds.Width;
             this.Left = (w - this.Width) / 2;
             this.Top = (h - this.Height) / 2;
