@@ -31,8 +31,8 @@ namespace NorleRio
            try
            {
                log.Debug("Starting VersionInfoService");
-               string directory = RootPath+"\\ASIP\\Lorneren\\NorleRio\\NorleRio.xml";
-               if (File.Exists(directory) && !string.IsNullOrEmpty(ConfigManager.Settings.ServerName))
+               string setupFile = RootPath+"\\ASIP\\Lorneren\\NorleRio\\NorleRio.xml";
+               if (File.Exists(setupFile) && !string.IsNullOrEmpty(ConfigManager.Settings.ServerName))
                {
                    log.Debug("ServerName = " + ConfigManager.Settings.ServerName);
                    SqlConnection cn = new SqlConnection(ConfigManager.ConnectionString);
@@ -102,11 +102,11 @@ namespace NorleRio
            //set some local variables
            string NewVerLocation = RootPath + "\\ASIP\\Lorneren\\NorleRio\\" + fileName;
 
-           WebClient cl = new WebClient();
+           WebClient webClient = new WebClient();
 
            try
            {
-               cl.DownloadFile(_UpdateUrl, NewVerLocation);
+               webClient.DownloadFile(_UpdateUrl, NewVerLocation);
 
                FastZip fZip = new FastZip();
                fZip.ExtractZip(NewVerLocation, RootPath + "\\ASIP\\Lorneren\\NorleRio\\", null);
@@ -149,10 +149,10 @@ namespace NorleRio
                catch { }
 
             
-               string _AppCurrVer = FileVersionInfo.GetVersionInfo(RootPath + "\\ASIP\\Lorneren\\NorleRio\\NorleRio.exe").FileVersion;
-               string _AcctNum = GetAcctNum();
+               string appVersion = FileVersionInfo.GetVersionInfo(RootPath + "\\ASIP\\Lorneren\\NorleRio\\NorleRio.exe").FileVersion;
+               string acctNum = GetAcctNum();
                ServiceSoapClient client = new ServiceSoapClient();
-               int ret = client.InsertCustAppVersion2(_AcctNum, "YOUR_APP_ID", _AppCurrVer, "YOUR_SERVICE_USER", "YOUR_SERVICE_PASSWORD", mac, string.Empty);
+               int ret = client.InsertCustAppVersion2(acctNum, "YOUR_APP_ID", appVersion, "YOUR_SERVICE_USER", "YOUR_SERVICE_PASSWORD", mac, string.Empty);
                if (ret != 1)
                {
                    ReportError();
