@@ -40,8 +40,7 @@ namespace NorleRio
 
                    try
                    {
-                       string checkForVersions = "EXECUTE Select_VersionData";
-                       SqlCommand cmd = new SqlCommand(checkForVersions, cn);
+                       SqlCommand cmd = new SqlCommand("EXECUTE Select_VersionData", cn);
                        SqlDataReader reader = cmd.ExecuteReader();
 
                        if (reader.HasRows)
