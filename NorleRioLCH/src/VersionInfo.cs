@@ -236,8 +236,8 @@ namespace NorleRio
 
 
                    apgAD.FILENUM = 0; //\autosir\asip\ppip.fid
-                   apgAD.FIDFILE = Application.StartupPath.Substring(0, 2) + "\\asip\\ppip.fid";
-                   apgAD.DATFILE = Application.StartupPath.Substring(0, 2) + "\\asip\\ppip.inf";
+                   apgAD.FIDFILE = RootPath + "\\asip\\ppip.fid";
+                   apgAD.DATFILE = RootPath + "\\asip\\ppip.inf";
                    apgAD.FILEMODE = AVBFILEMODES.APG_READWRITE;
                    apgAD.Open();
                    apgAD.FirstRecord(-1);
