@@ -228,22 +228,22 @@ namespace NorleRio
            if (_DataFolder == null && _ADFolder == null)
            {
 
-               ApgFile apgAD = new ApgFile();
+               ApgFile apgPpip = new ApgFile();
                try
                {
                    int i;
                    string[] foldArr = new string[0];
 
 
-                   apgAD.FILENUM = 0; //\autosir\asip\ppip.fid
-                   apgAD.FIDFILE = RootPath + "\\asip\\ppip.fid";
-                   apgAD.DATFILE = RootPath + "\\asip\\ppip.inf";
-                   apgAD.FILEMODE = AVBFILEMODES.APG_READWRITE;
-                   apgAD.Open();
-                   apgAD.FirstRecord(-1);
+                   apgPpip.FILENUM = 0; //\autosir\asip\ppip.fid
+                   apgPpip.FIDFILE = RootPath + "\\asip\\ppip.fid";
+                   apgPpip.DATFILE = RootPath + "\\asip\\ppip.inf";
+                   apgPpip.FILEMODE = AVBFILEMODES.APG_READWRITE;
+                   apgPpip.Open();
+                   apgPpip.FirstRecord(-1);
                    try
                    {
-                       _DataFolder = apgAD.FidGet("DATPAT", 0).Trim();
+                       _DataFolder = apgPpip.FidGet("DATPAT", 0).Trim();
 
                        if (_DataFolder.Trim().Length == 0)
                        {
@@ -277,8 +277,8 @@ namespace NorleRio
                }
                finally
                {
-                   apgAD.Close();
-                   apgAD = null;
+                   apgPpip.Close();
+                   apgPpip = null;
                }
            }
        }
