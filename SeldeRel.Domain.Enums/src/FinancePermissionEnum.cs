@@ -29,80 +29,79 @@ namespace SeldeRel.Domain.Enums
 
         //Books
         [AdminPermissionEnum]
-        [EnumParent(10)]
+        [EnumParent((int) ViewDealership)]
         [Description("View Books")]
         ViewBooks = 11,
         /// <summary>
-        /// EnumParent takes a raw number, so renumbering a member means updating every EnumParent
-        /// that names it. Chain example: ViewInformation 12, then ViewBooks 11, then ViewDealership
-        /// 10, then 0.
+        /// GetParent walks up by value. Chain example: ViewInformation 12, then ViewBooks 11, then
+        /// ViewDealership 10, then 0.
         /// </summary>
         [AdminPermissionEnum]
-        [EnumParent(11)]
+        [EnumParent((int) ViewBooks)]
         [Description("View Information")]
         ViewInformation = 12,
         [AdminPermissionEnum]
-        [EnumParent(12)]
+        [EnumParent((int) ViewInformation)]
         [Description("Edit Information")]
         EditInformation = 13,
         /// <summary>
-        /// Declared beside EditInformation under parent 12 even though its value, 42, is the
-        /// highest. Order in the file does not shape the tree; only the numbers do.
+        /// Declared beside EditInformation under ViewInformation even though its value, 42, is the
+        /// highest. Order in the file does not shape the tree; only EnumParent does.
         /// </summary>
         [AdminPermissionEnum]
-        [EnumParent(12)]
+        [EnumParent((int) ViewInformation)]
         [Description("Disable Books")]
         DisableBooks = 42,
         [AdminPermissionEnum]
-        [EnumParent(11)]
+        [EnumParent((int) ViewBooks)]
         [Description("View Access")]
         ViewAccess = 14,
         [AdminPermissionEnum]
-        [EnumParent(14)]
+        [EnumParent((int) ViewAccess)]
         [Description("Edit Access")]
         EditAccess = 15,
         [AdminPermissionEnum]
-        [EnumParent(11)]
+        [EnumParent((int) ViewBooks)]
         [Description("View Integrations")]
         ViewIntegrations = 17,
         [AdminPermissionEnum]
-        [EnumParent(17)]
+        [EnumParent((int) ViewIntegrations)]
         [Description("Add Integrations")]
         AddIntegrations = 18,
         [AdminPermissionEnum]
-        [EnumParent(17)]
+        [EnumParent((int) ViewIntegrations)]
         [Description("Edit Integrations")]
         EditIntegrations = 19,
         [AdminPermissionEnum]
-        [EnumParent(17)]
+        [EnumParent((int) ViewIntegrations)]
         [Description("Delete Integrations")]
         DeleteIntegrations = 20,
         [AdminPermissionEnum]
-        [EnumParent(11)]
+        [EnumParent((int) ViewBooks)]
         [Description("View Reports")]
         ViewReports = 21,
         [AdminPermissionEnum]
-        [EnumParent(21)]
+        [EnumParent((int) ViewReports)]
         [Description("Add Reports")]
         AddReports = 22,
         [AdminPermissionEnum]
-        [EnumParent(21)]
+        [EnumParent((int) ViewReports)]
         [Description("Delete Reports")]
         DeleteReports = 23,
         [AdminPermissionEnum]
-        [EnumParent(11)]
+        [EnumParent((int) ViewBooks)]
         [Description("View Forms")]
         ViewForms = 24,
         [AdminPermissionEnum]
-        [EnumParent(24)]
+        [EnumParent((int) ViewForms)]
         [Description("Add Forms")]
         AddForms = 25,
         [AdminPermissionEnum]
-        [EnumParent(24)]
+        [EnumParent((int) ViewForms)]
         [Description("Delete Forms")]
         DeleteForms = 26,
         [AdminPermissionEnum]
-        [EnumParent(11)]
+        [EnumParent((int) ViewBooks)]
         [Description("Remote Login")]
         RemoteLogin = 27,
 
@@ -114,27 +113,27 @@ namespace SeldeRel.Domain.Enums
         /// and 30, and "View Reports" 21 and 32. GetEnumByDescription returns the lower value.
         /// </summary>
         [AdminPermissionEnum]
-        [EnumParent(28)]
+        [EnumParent((int) ViewFormsReports)]
         [Description("View Forms")]
         ViewFormsReportsForms = 29,
         [AdminPermissionEnum]
-        [EnumParent(29)]
+        [EnumParent((int) ViewFormsReportsForms)]
         [Description("Add Forms")]
         AddFormsReportsForms = 30,
         [AdminPermissionEnum]
-        [EnumParent(29)]
+        [EnumParent((int) ViewFormsReportsForms)]
         [Description("Edit Forms")]
         EditFormsReportsForms = 31,
         [AdminPermissionEnum]
-        [EnumParent(28)]
+        [EnumParent((int) ViewFormsReports)]
         [Description("View Reports")]
         ViewFormsReportsReports = 32,
         [AdminPermissionEnum]
-        [EnumParent(32)]
+        [EnumParent((int) ViewFormsReportsReports)]
         [Description("Add Reports")]
         AddFormsReportsReports = 33,
         [AdminPermissionEnum]
-        [EnumParent(32)]
+        [EnumParent((int) ViewFormsReportsReports)]
         [Description("Edit Reports")]
         EditFormsReportsReports = 34,
 
@@ -142,27 +141,27 @@ namespace SeldeRel.Domain.Enums
         [Description("View Admin")]
         ViewAdmin = 35,
         [AdminPermissionEnum]
-        [EnumParent(35)]
+        [EnumParent((int) ViewAdmin)]
         [Description("View Roles")]
         ViewRoles = 36,
         [AdminPermissionEnum]
-        [EnumParent(36)]
+        [EnumParent((int) ViewRoles)]
         [Description("Edit Roles")]
         EditRoles = 37,
         [AdminPermissionEnum]
-        [EnumParent(35)]
+        [EnumParent((int) ViewAdmin)]
         [Description("View Employees")]
         ViewEmployees = 38,
         [AdminPermissionEnum]
-        [EnumParent(38)]
+        [EnumParent((int) ViewEmployees)]
         [Description("Edit Employees")]
         EditEmployees = 39,
         [AdminPermissionEnum]
-        [EnumParent(35)]
+        [EnumParent((int) ViewAdmin)]
         [Description("View Cache")]
         ViewCache = 40,
         [AdminPermissionEnum]
-        [EnumParent(40)]
+        [EnumParent((int) ViewCache)]
         [Description("Edit Cache")]
         EditCache = 41,
     }
