@@ -295,7 +295,7 @@ namespace NorleRio.DMSAccess
             ApgFile appTable = new ApgFile();
             try
             {
-                appTable.FILENUM = (short) 0;
+                appTable.FILENUM = 0;
                 // Takes the first two characters of the startup path, which is the drive, for
                 // example "C:". The ppip files are always read from \asip on that drive.
                 appTable.FIDFILE = Application.StartupPath.Substring(0,2) + @"\asip\ppip.fid";
@@ -389,7 +389,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appTable.FILENUM = (short)2;
+                appTable.FILENUM = 2;
                 appTable.FIDFILE = _AD + @"AD\p\apd.fid";
                 appTable.DATFILE = _Data + "apd.dat";
                 appTable.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
@@ -451,7 +451,7 @@ namespace NorleRio.DMSAccess
             try
             {
                 SetWorkingFolders();
-                appTable.FILENUM = (short)1;
+                appTable.FILENUM = 1;
                 appTable.FIDFILE = _AD + @"AD\FF\adm.fid";
                 appTable.DATFILE = _Data + @"adm.dat";
                 appTable.FILEMODE = AVBFILEMODES.APG_READONLY;
@@ -507,7 +507,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appTable.FILENUM = (short)17;
+                appTable.FILENUM = 17;
                 appTable.FIDFILE = _AD + @"AD\p\aprs.fid";
                 appTable.DATFILE = _Data + @"aprs.dat";
                 appTable.IDXFILE = _Data + @"aprs.idx";
@@ -636,7 +636,7 @@ namespace NorleRio.DMSAccess
                 AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
                 try
                 {
-                    appTable.FILENUM = (short)18;
+                    appTable.FILENUM = 18;
                     appTable.FIDFILE = _AD + @"AD\p\aprs.fid";
                     appTable.DATFILE = _Data + @"aprs.dat";
                     appTable.IDXFILE = _Data + @"aprs.idx";
@@ -834,7 +834,7 @@ namespace NorleRio.DMSAccess
                 AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
                 try
                 {
-                    appTable.FILENUM = (short)19;
+                    appTable.FILENUM = 19;
                     appTable.FIDFILE = _AD + @"AD\p\appi" + _SourceNumber + ".fid";
                     appTable.DATFILE = _Data + @"appi" + _SourceNumber + ".dat";
                     appTable.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
@@ -889,7 +889,7 @@ namespace NorleRio.DMSAccess
                                 AutoSoft.Common.ApgFile ftTape = new AutoSoft.Common.ApgFile();
                                 try
                                 {
-                                    ftTape.FILENUM = (short)17;
+                                    ftTape.FILENUM = 17;
                                     ftTape.FIDFILE = _TapeLocation + @"\appm.fid";
                                     ftTape.DATFILE = _TapeLocation + @"\appm.dat";
                                     ftTape.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
@@ -1105,7 +1105,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile apdTable = new AutoSoft.Common.ApgFile();
             try
             {
-                apdTable.FILENUM = (short)8;
+                apdTable.FILENUM = 8;
                 apdTable.FIDFILE = _AD + @"AD\p\apd.fid";
                 apdTable.DATFILE = _Data + @"apd.dat";
                 apdTable.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
@@ -1161,7 +1161,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appTable.FILENUM = (short)13;
+                appTable.FILENUM = 13;
                 appTable.FIDFILE = _TapeLocation + @"\appm.fid";
                 appTable.DATFILE = _TapeLocation + @"\appm.dat";
                 appTable.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
@@ -1220,7 +1220,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appiTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appiTable.FILENUM = (short)9;
+                appiTable.FILENUM = 9;
                 appiTable.FIDFILE = _AD + @"AD\p\appi" + _SourceNumber + ".fid";
                 appiTable.DATFILE = _Data + @"appi" + _SourceNumber + ".dat";
                 appiTable.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
@@ -1281,7 +1281,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appTable.FILENUM = (short)14;
+                appTable.FILENUM = 14;
                 appTable.FIDFILE = _AD + @"AD\p\aprtf.fid";
                 appTable.DATFILE = _Data + @"aprtf.dat";
                 appTable.IDXFILE = _Data + @"aprtf.idx";
@@ -1343,7 +1343,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appTable.FILENUM = (short)16;
+                appTable.FILENUM = 16;
                 appTable.FIDFILE = _AD + @"AD\p\aprtf.fid";
                 appTable.DATFILE = _Data + @"aprtf.dat";
                 appTable.IDXFILE = _Data + @"aprtf.idx";
@@ -1354,7 +1354,7 @@ namespace NorleRio.DMSAccess
                 #region While
                 while (appTable.Read() == 0)
                 {
-                    string docnum = appTable.FidGet("DOC",0).Trim();
+                    string lineDocNum = appTable.FidGet("DOC",0).Trim();
                     string partnum = appTable.FidGet("PN",0).Trim();
                     string qty = appTable.FidGet("RETQ",0).Trim();
                     double cost = appTable.FidGetDbl("COST",0);
@@ -1363,27 +1363,27 @@ namespace NorleRio.DMSAccess
                     // Positioning used APG_EQ on the document number. Reading stops at the first
                     // record of a different document, so all lines of one return must sit next to
                     // each other in index order.
-                    if (docnum == docNum)
+                    if (lineDocNum == docNum)
                     {
-                        DataRow clearing = returnData.NewRow();
-                        clearing["Part Number"] = partnum;
-                        clearing["Qty"] = qty;
-                        clearing["Notes"] = string.Empty;
-                        clearing["Shipped From"] = string.Empty;
-                        clearing["Order Number"] = string.Empty;
-                        clearing["Reason Code"] = string.Empty;
-                        clearing["Line Number"] = string.Empty;
+                        DataRow returnLine = returnData.NewRow();
+                        returnLine["Part Number"] = partnum;
+                        returnLine["Qty"] = qty;
+                        returnLine["Notes"] = string.Empty;
+                        returnLine["Shipped From"] = string.Empty;
+                        returnLine["Order Number"] = string.Empty;
+                        returnLine["Reason Code"] = string.Empty;
+                        returnLine["Line Number"] = string.Empty;
                         // The relieved date is always today, in the short date format of the
                         // current culture, and is not read from the file.
-                        clearing["Relieved Date"] = DateTime.Now.ToShortDateString();
-                        clearing["Order Type"] = string.Empty;
-                        clearing["Shipped Date"] = string.Empty;
-                        clearing["Unit Cost"] = cost;
-                        clearing["Pack Count"] = string.Empty;
-                        clearing["Part Type"] = string.Empty;
-                        clearing["Part Class"] = string.Empty;
-                        clearing["Bin"] = bin;
-                    returnData.Rows.Add(clearing);
+                        returnLine["Relieved Date"] = DateTime.Now.ToShortDateString();
+                        returnLine["Order Type"] = string.Empty;
+                        returnLine["Shipped Date"] = string.Empty;
+                        returnLine["Unit Cost"] = cost;
+                        returnLine["Pack Count"] = string.Empty;
+                        returnLine["Part Type"] = string.Empty;
+                        returnLine["Part Class"] = string.Empty;
+                        returnLine["Bin"] = bin;
+                    returnData.Rows.Add(returnLine);
                     }
                     else
                     {
@@ -1410,7 +1410,7 @@ namespace NorleRio.DMSAccess
         /// the last 365 days up to tomorrow. On any database error it returns false, so the
         /// document is still offered as unassigned.
         /// </summary>
-        private static bool DMSReturnAssignedLornerenReturn(string appNum)
+        private static bool DMSReturnAssignedLornerenReturn(string dmsReturnNum)
         {
             SqlConnection connection = new SqlConnection(ConfigManager.ConnectionString);
             try
@@ -1418,7 +1418,7 @@ namespace NorleRio.DMSAccess
                 modComm.ConnectToDB(ref connection);
                 using( var command = new SqlCommand("EXECUTE Select_Return_By_DMSReturnNum @DMS_RETURN_NUM = @DMSRETURNNUM, @DEALER_CODE = @DEALERCODE, @START_DATE = @STARTDATE, @END_DATE = @ENDDATE", connection))
                 {
-                    command.Parameters.Add(DbHelper.CreateParameter("@DMSRETURNNUM", SqlDbType.VarChar, 20, appNum));
+                    command.Parameters.Add(DbHelper.CreateParameter("@DMSRETURNNUM", SqlDbType.VarChar, 20, dmsReturnNum));
                     command.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode));
                     command.Parameters.Add(DbHelper.CreateParameter("@STARTDATE", SqlDbType.DateTime, 0, DateTime.Now.AddDays(-365).ToShortDateString()));
                     command.Parameters.Add(DbHelper.CreateParameter("@ENDDATE", SqlDbType.DateTime, 0, DateTime.Now.AddDays(1).ToShortDateString()));
@@ -1432,7 +1432,7 @@ namespace NorleRio.DMSAccess
             }
             catch (Exception ex)
             {
-                modComm.HandleException(ex, "Return: " + appNum);
+                modComm.HandleException(ex, "Return: " + dmsReturnNum);
                 return false;
             }
             finally
@@ -1572,7 +1572,7 @@ namespace NorleRio.DMSAccess
             AutoSoft.Common.ApgFile appTable = new AutoSoft.Common.ApgFile();
             try
             {
-                appTable.FILENUM = (short)13;
+                appTable.FILENUM = 13;
                 appTable.FIDFILE = _TapeLocation + @"\appm.fid";
                 appTable.DATFILE = _TapeLocation + @"\appm.dat";
                 appTable.FILEMODE = AutoSoft.Common.AVBFILEMODES.APG_READWRITE;
