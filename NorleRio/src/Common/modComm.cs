@@ -3,12 +3,10 @@ using System.Text;
 using System.Data.SqlClient;
 using System.IO;
 using System.Data;
-using Infragistics.Win.UltraWinGrid;
 
 using System.Drawing;
 using NorleRio.DMSAccess;
 using System.Drawing.Printing;
-using System.Drawing.Drawing2D;
 using AllaVik.ErrorHandling;
 
 using log4net;
@@ -21,7 +19,7 @@ namespace NorleRio.Common
     {
         private static string _DataFolder = null;
         private static string _ADFolder = null;
-        private static int _SOURCENumber = 0;
+        private static int _SourceNumber = 0;
         private static string _TapeLocation = null;
         private static string _SerialNum = string.Empty;
         private static string _DealerName = string.Empty;
@@ -72,7 +70,7 @@ namespace NorleRio.Common
         {
             get
             {
-                return _SOURCENumber;
+                return _SourceNumber;
             }
         }
         #endregion Properties
@@ -207,7 +205,7 @@ namespace NorleRio.Common
                 _DataFolder = (string)appDomain.GetData("data");
                 _ADFolder = (string)appDomain.GetData("ad");
                 _TapeLocation = (string)appDomain.GetData("tape");
-                _SOURCENumber = (int)appDomain.GetData("source");
+                _SourceNumber = (int)appDomain.GetData("source");
 
                 if (_DataFolder.Trim().Length == 0)
                 {
@@ -459,10 +457,10 @@ namespace NorleRio.Common
 
 
         #region Utilities for Parts
-        internal static bool NumbersOnly(char pstrChar)
+        internal static bool NumbersOnly(char keyChar)
         {
             // Method intended to restrict keystrokes to digits.
-            if (char.IsNumber(pstrChar) || pstrChar == 8)
+            if (char.IsNumber(keyChar) || keyChar == 8)
             {
                 // Numeric or Backspace key.
                 return false;
@@ -470,29 +468,29 @@ namespace NorleRio.Common
             return true;
         }
 
-        internal static bool AlphaNumeric(char pstrChar)
+        internal static bool AlphaNumeric(char keyChar)
         {
 
             // Method intended to restrict keystrokes to letters & digits.
-            if (char.IsNumber(pstrChar) || char.IsLetter(pstrChar) || pstrChar == 8)
+            if (char.IsNumber(keyChar) || char.IsLetter(keyChar) || keyChar == 8)
             {
                 // Alphanumeric or Backspace key.
                 return false;
             }
             return true;
         }
-        internal static bool AllowKey(char pstrChar)
+        internal static bool AllowKey(char keyChar)
         {
-            if (char.IsSeparator(pstrChar) || char.IsNumber(pstrChar) || char.IsLetter(pstrChar) || char.IsControl(pstrChar))
+            if (char.IsSeparator(keyChar) || char.IsNumber(keyChar) || char.IsLetter(keyChar) || char.IsControl(keyChar))
             {
                 return false;
             }
             return true;
         }
 
-        internal static bool ValidPartChar(char pstrChar)
+        internal static bool ValidPartChar(char keyChar)
         {
-            if (pstrChar != '-' && pstrChar != '*' && !char.IsNumber(pstrChar) && !char.IsLetter(pstrChar) && !char.IsControl(pstrChar))
+            if (keyChar != '-' && keyChar != '*' && !char.IsNumber(keyChar) && !char.IsLetter(keyChar) && !char.IsControl(keyChar))
             {
                 return true;
             }
@@ -525,9 +523,9 @@ namespace NorleRio.Common
 
         internal static double JulianDate(System.DateTime datDate)
         {
-            int NewCalender = 1;
+            int NewCalendar = 1;
             if (datDate.Year <= 1585)
-                NewCalender = 0;
+                NewCalendar = 0;
             int L1 = -1 * (7 * ((datDate.Month + 9) / 12 + datDate.Year) / 4);
             int sign = 1;
             if (datDate.Month - 9 < 0)
@@ -535,8 +533,8 @@ namespace NorleRio.Common
             int L2 = Math.Abs(datDate.Month - 9);
             int L3 = datDate.Year + sign * (L2 / 7);
             L3 = -1 * (((L3 / 100) + 1) * 3 / 4);
-            L1 = L1 + 275 * datDate.Month / 9 + datDate.Day + NewCalender * L3;
-            L1 = L1 + 1721027 + 2 * NewCalender + 367 * datDate.Year;
+            L1 = L1 + 275 * datDate.Month / 9 + datDate.Day + NewCalendar * L3;
+            L1 = L1 + 1721027 + 2 * NewCalendar + 367 * datDate.Year;
             return Math.Floor((double)L1 - 2.4435085E+06);
         }
 
@@ -696,27 +694,27 @@ namespace NorleRio.Common
             try
             {
                 conn.Open();
-                SqlCommand Ins = new SqlCommand("EXECUTE Update_Dealer_Address @DEALER_CODE = @DEALERCODE, @DEALER_NAME = @DEALERNAME, @ADDRESS_1 = @ADDRESS1, @ADDRESS_CITY = @CITY, @COUNTRY_ID = @COUNTRYID, @ZIP_CODE = @ZIPCODE, @ADDRESS_STATE = @STATE", conn);
-                Ins.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, acctNum));
-                Ins.Parameters.Add(DbHelper.CreateParameter("@DEALERNAME", SqlDbType.VarChar, 50, _DealerName));
-                Ins.Parameters.Add(DbHelper.CreateParameter("@ADDRESS1", SqlDbType.VarChar, 50, _StreetAddress));
-                Ins.Parameters.Add(DbHelper.CreateParameter("@CITY", SqlDbType.VarChar, 50, _City));
-                Ins.Parameters.Add(DbHelper.CreateParameter("@STATE", SqlDbType.VarChar, 50, _State));
-                Ins.Parameters.Add(DbHelper.CreateParameter("@ZIPCODE", SqlDbType.VarChar, 50, _Zip));
+                SqlCommand Upd = new SqlCommand("EXECUTE Update_Dealer_Address @DEALER_CODE = @DEALERCODE, @DEALER_NAME = @DEALERNAME, @ADDRESS_1 = @ADDRESS1, @ADDRESS_CITY = @CITY, @COUNTRY_ID = @COUNTRYID, @ZIP_CODE = @ZIPCODE, @ADDRESS_STATE = @STATE", conn);
+                Upd.Parameters.Add(DbHelper.CreateParameter("@DEALERCODE", SqlDbType.VarChar, 20, acctNum));
+                Upd.Parameters.Add(DbHelper.CreateParameter("@DEALERNAME", SqlDbType.VarChar, 50, _DealerName));
+                Upd.Parameters.Add(DbHelper.CreateParameter("@ADDRESS1", SqlDbType.VarChar, 50, _StreetAddress));
+                Upd.Parameters.Add(DbHelper.CreateParameter("@CITY", SqlDbType.VarChar, 50, _City));
+                Upd.Parameters.Add(DbHelper.CreateParameter("@STATE", SqlDbType.VarChar, 50, _State));
+                Upd.Parameters.Add(DbHelper.CreateParameter("@ZIPCODE", SqlDbType.VarChar, 50, _Zip));
                 switch (_Country)
                 {
                     case "USA":
-                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "US"));
+                        Upd.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "US"));
                         break;
                     case "CAN":
-                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "CA"));
+                        Upd.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, "CA"));
                         break;
                     default:
-                        Ins.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, string.Empty));
+                        Upd.Parameters.Add(DbHelper.CreateParameter("@COUNTRYID", SqlDbType.VarChar, 2, string.Empty));
                         break;
                 }
 
-                Ins.ExecuteNonQuery();
+                Upd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
