@@ -36,12 +36,10 @@ namespace NorleRio.Common {
         private static DataTable CreateDataTable() {
             // Every column is untyped string-keyed and defaults to string; the column order is the
             // order consumers see.
-            DataTable converImportTable = new DataTable() {Columns = { "PO", "PN", "GRP", "ACT", "SRCN", "MO", "DAY", "YR", "JDT", "CUST", "GMRIM",
+            return new DataTable() {Columns = { "PO", "PN", "GRP", "ACT", "SRCN", "MO", "DAY", "YR", "JDT", "CUST", "GMRIM",
                                                                        "SSPN", "OEMMIN", "OEMMAX", "OEMFDT", "MYF", "MYT", "NPN", "DES", "SORD", "AORD",
                                                                        "ORD", "PORD", "RCVD", "BO", "PBO", "COST", "TRAD", "LIST", "BIN", "SHLF", "DRW",
                                                                        "PHONE", "TARG", "PURFM", "COMNT", "BIN2", "SHLF2", "DRW2", "RCVD2", "FILL2"}};
-
-            return converImportTable;
         }
 
         public enum PasswordType {
