@@ -23,11 +23,11 @@ namespace NorleRio {
         /// and OAGIS namespaces; schemaLocation is written before those bindings, so it names the
         /// XSI namespace itself.
         /// </summary>
-        internal static void WriteStarEnvelopeReturns(string methodName, string xsd, string releaseID, XmlWriter writer, string ns1, string ns2) {
+        internal static void WriteStarEnvelopeReturns(string methodName, string xsd, string releaseID, XmlWriter writer, string xsiPrefix, string oagisPrefix) {
             writer.WriteStartElement("star", methodName, "http://www.starstandard.org/STAR/5");
             writer.WriteAttributeString("xsi", "schemaLocation", "http://www.w3.org/2001/XMLSchema-instance", xsd);
-            writer.WriteAttributeString("xmlns", ns1, null, "http://www.w3.org/2001/XMLSchema-instance");
-            writer.WriteAttributeString("xmlns", ns2, null, "http://www.openapplications.org/oagis/9");
+            writer.WriteAttributeString("xmlns", xsiPrefix, null, "http://www.w3.org/2001/XMLSchema-instance");
+            writer.WriteAttributeString("xmlns", oagisPrefix, null, "http://www.openapplications.org/oagis/9");
             writer.WriteStartAttribute("releaseID");
             writer.WriteValue(releaseID);
             writer.WriteEndAttribute();
