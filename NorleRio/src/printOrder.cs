@@ -205,8 +205,8 @@ namespace NorleRio
 
 			// These only receive the positions written back through ref and are not read
 			// afterwards.
-			int i = 0;
-			int j = 0;
+			int xPos = 0;
+			int yPos = 0;
 
 			try
 			{
@@ -237,7 +237,7 @@ namespace NorleRio
 
 				// LinesPrinted goes in as the "x" ref and carries the index of the next parts row
 				// from one PrintPage call to the next. It goes back to 0 only after the last page.
-				ProcessStatus(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref j, ref i, ref LinesPrinted);
+				DrawPage(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, ref LinesPrinted);
 			}
 			catch (Exception ex)
 			{
@@ -245,7 +245,7 @@ namespace NorleRio
 			}
 		}
 
-		private void ProcessStatus(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x)
+		private void DrawPage(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x)
 		{
 			// The logo field is replaced with the resized image on every page, so each later page
 			// resizes the image left by the page before.
@@ -256,7 +256,7 @@ namespace NorleRio
 			string strLine = string.Empty;
 			int i = 0;
 			Font PrintFont = null;
-			int LettertHeight = 0;
+			int LetterHeight = 0;
 			int NbrLines = 0;
 			int PrintedLines = 0;
 			Rectangle rect;
@@ -267,7 +267,7 @@ namespace NorleRio
 			PrintFont = new Font(PRINT_FONT, Detail_Font_Size);
 			// The height in the graphics' units is rounded to a whole number. It falls back to 0
 			// if the rounded text does not parse.
-			if (!int.TryParse(Math.Round(PrintFont.GetHeight(e.Graphics)).ToString(), out LettertHeight)) LettertHeight = 0;
+			if (!int.TryParse(Math.Round(PrintFont.GetHeight(e.Graphics)).ToString(), out LetterHeight)) LetterHeight = 0;
 
 			xPos = LeftMargin;
 			yPos = TopMargin;
@@ -290,13 +290,13 @@ namespace NorleRio
 				e.Graphics.DrawImage(_Logo, LineLength - 110, TopMargin + 2);
 			}
 
-			Pen pen5 = new Pen(Color.Black, 2);
-			e.Graphics.DrawRectangle(pen5, rect);
+			Pen borderPen = new Pen(Color.Black, 2);
+			e.Graphics.DrawRectangle(borderPen, rect);
 
 			// This is how many detail rows fit between the column headings and the footer rule.
 			// For example, on the printer layout with a rounded letter height of 12: (775 - 200) /
 			// 12 = 47 rows per page.
-			NbrLines = (_FooterYPos - _LinesYPos) / LettertHeight;
+			NbrLines = (_FooterYPos - _LinesYPos) / LetterHeight;
 
 			//** Lines to Print
 			lines = _PartsList.Tables["ControlNumbers"].Rows.Count - 1;
@@ -331,7 +331,7 @@ namespace NorleRio
 					sb.Append(_PartsList.Tables["ControlNumbers"].Rows[i][5].ToString().Trim());
 
 					e.Graphics.DrawString(sb.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-					yPos = yPos + LettertHeight;
+					yPos = yPos + LetterHeight;
 					PrintedLines++;
 					// Only a row that was actually drawn moves the resume index forward.
 					x = i + 1;
@@ -360,13 +360,13 @@ namespace NorleRio
 		private void PrintPageHeader(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos)
 		{
 			Font PrintFont = null;
-			int LettertHeight = 0;
+			int LetterHeight = 0;
 			StringBuilder PrintStr = null;
 			StringBuilder PrintStr2 = null;
 
 			//** Set up Header Font for the Letter Height
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
-			if (!int.TryParse(Math.Round(PrintFont.GetHeight(e.Graphics)).ToString(), out LettertHeight)) LettertHeight = 0;
+			if (!int.TryParse(Math.Round(PrintFont.GetHeight(e.Graphics)).ToString(), out LetterHeight)) LetterHeight = 0;
 
 			xPos = LeftMargin;
 			yPos = TopMargin;
@@ -395,7 +395,7 @@ namespace NorleRio
 			PrintStr2.Append(_PONum.PadRight(45, ' '));
 			PrintStr2.Append(ShipToDescription);
 			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
 			PrintStr = new StringBuilder("Order Type:".PadLeft(30, ' '));
@@ -408,7 +408,7 @@ namespace NorleRio
 			PrintStr2.Append(OrderType.PadRight(45, ' '));
 			PrintStr2.Append(ShipToName);
 			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
 			PrintStr = new StringBuilder("Shipping Priority:".PadLeft(30, ' '));
@@ -421,7 +421,7 @@ namespace NorleRio
 			PrintStr2.Append(ShipPriority.PadRight(45, ' '));
 			PrintStr2.Append(Address1);
 			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
 			PrintStr = new StringBuilder("Alt Shipping Priority:".PadLeft(30, ' '));
@@ -434,7 +434,7 @@ namespace NorleRio
 			PrintStr2.Append(AltShipPriority.PadRight(45, ' '));
 			PrintStr2.Append(Address2);
 			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
 			PrintStr = new StringBuilder("Reference Number:".PadLeft(30, ' '));
@@ -447,7 +447,7 @@ namespace NorleRio
 			PrintStr2.Append(ReferNum.PadRight(45, ' '));
 			PrintStr2.Append(Address3);
 			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
 			PrintStr = new StringBuilder("Allow Cross Shipment:".PadLeft(30, ' '));
@@ -469,7 +469,7 @@ namespace NorleRio
 			PrintStr2.Append(City.PadRight(33, ' '));
 			PrintStr2.Append(State);
 			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
 			PrintStr = new StringBuilder("Allow Backorder:".PadLeft(30, ' '));
@@ -492,7 +492,7 @@ namespace NorleRio
 
 			// The extra blank letter height leaves a gap before the rule above the detail
 			// headings.
-			yPos = yPos + LettertHeight * 2;
+			yPos = yPos + LetterHeight * 2;
 			xPos = LeftMargin;
 			float x1 = (LeftMargin - 5);
 			float y1 = yPos;
@@ -504,7 +504,7 @@ namespace NorleRio
 
 			//** Detail Header
 			PrintFont = new Font(PRINT_FONT, Detail_Font_Size, FontStyle.Bold);   //"Courier New"
-			// These widths set the column layout for every detail row in ProcessStatus.
+			// These widths set the column layout for every detail row in DrawPage.
 			PrintStr = new StringBuilder("Part Number".PadRight(20, ' '));
 			PrintStr.Append("Order Qty".PadRight(10, ' '));
 			PrintStr.Append("Description".PadRight(18, ' '));
@@ -512,7 +512,7 @@ namespace NorleRio
 			PrintStr.Append("Comments".PadRight(60, ' '));
 			PrintStr.Append("RO Num");
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
-			yPos = yPos + LettertHeight;
+			yPos = yPos + LetterHeight;
 
 
 
@@ -536,7 +536,7 @@ namespace NorleRio
 
 			Font PrintFont = null;
 			string PrintStr = null;
-			int LettertHeight = 0;
+			int LetterHeight = 0;
 			StringBuilder PrintStr2 = null;
 
 			//** Set up FontHeight
@@ -545,8 +545,8 @@ namespace NorleRio
 			// PageNbr is incremented at the end of the previous page, so this already shows the
 			// current page number.
 			PrintStr = PageNbr.ToString();
-			if (!int.TryParse(Math.Round(PrintFont.GetHeight(e.Graphics)).ToString(), out LettertHeight)) LettertHeight = 0;
-			// The footer rule and page number sit at _FooterYPos, which ProcessStatus sets before
+			if (!int.TryParse(Math.Round(PrintFont.GetHeight(e.Graphics)).ToString(), out LetterHeight)) LetterHeight = 0;
+			// The footer rule and page number sit at _FooterYPos, which DrawPage sets before
 			// this call. That value also bounds the detail rows.
 			yPos = _FooterYPos;
 

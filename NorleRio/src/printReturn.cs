@@ -118,8 +118,8 @@ namespace NorleRio
         /// </summary>
         internal void PrtDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            int iNextLine = 0;
-            int LinesInDetailRow = 0;
+            int xPos = 0;
+            int yPos = 0;
             try
             {
                 Pen LinePen = new Pen(Color.Black, 2);
@@ -145,13 +145,13 @@ namespace NorleRio
                     BottomMargin = e.PageSettings.PaperSize.Width - 25;
                 }
 
-                // The arguments are passed in the order left, bottom, top, right, while
                 modComm.MatchPrinterUnits(sender, e);
 
-                // ProcessStatus declares left, right, top, bottom. Inside ProcessStatus,
+                // The arguments are passed in the order left, bottom, top, right, while
+                // DrawPage declares left, right, top, bottom. Inside DrawPage,
                 // "RightMargin" therefore holds the bottom edge and "BottomMargin" holds the right
                 // edge.
-                ProcessStatus(e, LeftMargin, BottomMargin, TopMargin, RightMargin, ref LinesInDetailRow, ref iNextLine, ref LinesPrinted);
+                DrawPage(e, LeftMargin, BottomMargin, TopMargin, RightMargin, ref yPos, ref xPos, ref LinesPrinted);
 
             }
 
@@ -168,7 +168,7 @@ namespace NorleRio
         /// fit below _LinesYPos. yPos and xPos come back holding the last drawing position, and x
         /// holds the next row to print.
         /// </summary>
-        private void ProcessStatus(System.Drawing.Printing.PrintPageEventArgs e, int LeftMargin, int RightMargin,
+        private void DrawPage(System.Drawing.Printing.PrintPageEventArgs e, int LeftMargin, int RightMargin,
                                             int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x)
         {
             // The logo is resized again on every page, and each pass starts from the previous
@@ -181,13 +181,13 @@ namespace NorleRio
             int count = 0;
             Font fnt;
             int iVerbageHeight = 0;
-            int nbrLinesMethod = 0;
+            int linesPerPage = 0;
             int detailCount = 0;
             var rect = new Rectangle();
 
             fnt = new Font(PRINT_FONT, Detail_Font_Size);
             // Rounding the font height to a whole pixel keeps the rows on integer steps. The row
-            // count at line 187 depends on this value.
+            // count per page below depends on this value.
             if (!Int32.TryParse(Math.Round(fnt.GetHeight(e.Graphics)).ToString(), out iVerbageHeight)) iVerbageHeight = 0;
 
             xPos = LeftMargin;
@@ -218,7 +218,7 @@ namespace NorleRio
             // printer layout, 775 - 200 = 575, so at a detail height of 13 that is 44 rows per
             // page. A height of 0 would throw here, and the exception is caught by
             // PrtDoc_PrintPage.
-            nbrLinesMethod = (_FooterYPos - _LinesYPos) / iVerbageHeight;
+            linesPerPage = (_FooterYPos - _LinesYPos) / iVerbageHeight;
 
             // count is the last valid row index. It is -1 when the table is empty, and then the
             // loop prints nothing.
@@ -238,7 +238,7 @@ namespace NorleRio
             // the loop running and set HasMorePages.
             for (nbrLines = x; nbrLines <= count; nbrLines++)
             {
-                if (detailCount < nbrLinesMethod)
+                if (detailCount < linesPerPage)
                 {
                     // Fixed-width columns in the monospace font line up under the headings built
                     // in PrintPageHeader. Each PadRight width must match the width of its heading.
@@ -427,7 +427,7 @@ namespace NorleRio
 
         }
         /// <summary>
-        /// Draws the footer rule and the page number at _FooterYPos. ProcessStatus sets this value
+        /// Draws the footer rule and the page number at _FooterYPos. DrawPage sets this value
         /// before the footer is drawn.
         /// </summary>
         private void PrintPageFooter(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos)

@@ -45,7 +45,7 @@ namespace NorleRio
 
         private int PageNbr = 1;
         /// <summary>
-        /// ProcessStatus overwrites the footer position and rule length on every page. These
+        /// DrawPage overwrites the footer position and rule length on every page. These
         /// starting values only matter if something reads them before the first page is drawn.
         /// </summary>
         private int _FooterYPos = 840;
@@ -67,7 +67,7 @@ namespace NorleRio
 
         /// <summary>
         /// Returns null when the order number or document date/time is blank, so callers must check
-        /// for null before printing. A Preview option also sets the flag that ProcessStatus reads
+        /// for null before printing. A Preview option also sets the flag that DrawPage reads
         /// to choose the border and footer layout.
         /// </summary>
         internal PrintDocument PrintOrPreview(modComm.PrintPreview PVOption)
@@ -106,7 +106,7 @@ namespace NorleRio
 
         /// <summary>
         /// PrintPage handler for one page. Exceptions are reported through HandleException and not
-        /// rethrown. ProcessStatus sets HasMorePages while lines remain to be printed.
+        /// rethrown. DrawPage sets HasMorePages while lines remain to be printed.
         /// </summary>
         internal void PrtDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -143,7 +143,7 @@ namespace NorleRio
 
                 // The line counter is a field passed by ref so that its value carries over from
                 // one page event to the next.
-                ProcessStatus(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, ref _LinesPrinted);
+                DrawPage(e, LeftMargin, RightMargin, TopMargin, BottomMargin, ref yPos, ref xPos, ref _LinesPrinted);
             }
             catch (System.Exception ex)
             {
@@ -151,7 +151,7 @@ namespace NorleRio
             }
         }
 
-        private void ProcessStatus(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x)
+        private void DrawPage(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x)
         {
             // The result replaces _Logo, so on each later page the resize is applied to the image
             // produced by the previous call.
