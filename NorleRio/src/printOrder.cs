@@ -1,26 +1,10 @@
 using System;
 using System.Drawing;
 using System.Data;
-using System.Windows.Forms;
 using System.Text;
-using System.ServiceModel;
-
-using Infragistics.Win.UltraWinGrid;
-
-using log4net;
-using System.Drawing.Design;
-using System.ComponentModel;
-
-using CarrierPigeon;
-using CarrierPigeon.WebServiceClients;
-
-using SeldeRel.Domain.Enums;
 
 using NorleRio.Common;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using System.Xml.Schema;
-using System.Xml.Serialization;
 
 
 namespace NorleRio

@@ -165,7 +165,7 @@ namespace NorleRio
             oFont = new Font(PRINT_FONT, Detail_Font_Size);
             // The font height is rounded to whole units of the page graphics. If parsing fails it
             // stays 0.
-            int.TryParse((Math.Round((double)oFont.GetHeight(e.Graphics))).ToString(), out intFontHeight);
+            int.TryParse((Math.Round(oFont.GetHeight(e.Graphics))).ToString(), out intFontHeight);
 
             xPos = LeftMargin;
             yPos = TopMargin;
@@ -240,7 +240,7 @@ namespace NorleRio
 
             font = new Font(PRINT_FONT, Detail_Font_Size);
 
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             // The statuses and states of all the lines are read as the first page starts.
             if (x == 0) { LookupLineStatus(); }
@@ -274,7 +274,7 @@ namespace NorleRio
             DataRow Line = _Lines.Rows[z];
 
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             Indent = new StringBuilder(string.Empty.PadRight((LineId.Split(',').Length - 1) * 4));
 
@@ -328,7 +328,7 @@ namespace NorleRio
             StringBuilder DisplayLine = null;
 
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             LineData = new StringBuilder(Indent.ToString());
             LineData.Append(Label1.PadLeft(20));
@@ -409,7 +409,7 @@ namespace NorleRio
             StringBuilder StatusData = null;
 
             oFont = new Font(PRINT_FONT, Detail_Font_Size);
-            if (!int.TryParse((Math.Round((double)oFont.GetHeight(e.Graphics))).ToString(), out nFontHeight)) { nFontHeight = 0; }
+            if (!int.TryParse((Math.Round(oFont.GetHeight(e.Graphics))).ToString(), out nFontHeight)) { nFontHeight = 0; }
 
             oFont = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Regular));
 
@@ -432,7 +432,7 @@ namespace NorleRio
             StringBuilder StateData = null;
 
             oFont = new Font(PRINT_FONT, Detail_Font_Size);
-            if (!int.TryParse((Math.Round((double)oFont.GetHeight(e.Graphics))).ToString(), out nFontHeight)) { nFontHeight = 0; }
+            if (!int.TryParse((Math.Round(oFont.GetHeight(e.Graphics))).ToString(), out nFontHeight)) { nFontHeight = 0; }
 
             oFont = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Regular));
 
@@ -458,7 +458,7 @@ namespace NorleRio
             int YPos2 = 0;
 
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             xPos = LeftMargin;
             yPos = TopMargin;
@@ -610,7 +610,7 @@ namespace NorleRio
             i = this._HeaderStatus.Rows.Count - 1;
 
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             LineHeader = new StringBuilder("Status Type".PadRight(15));
             LineHeader.Append("Status Code".PadRight(30));
@@ -644,7 +644,7 @@ namespace NorleRio
             i = this._HeaderState.Rows.Count - 1;
 
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             LineHeader = new StringBuilder("State Date/Time".PadRight(25));
             LineHeader.Append("State Type".PadRight(10));
@@ -680,7 +680,7 @@ namespace NorleRio
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
             xPos = LeftMargin;
             strPageNbr = PageNbr.ToString();
-            if (!int.TryParse((Math.Round((double)font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
+            if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
 
             yPos = _FooterYPos;
 
