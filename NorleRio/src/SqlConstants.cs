@@ -35,7 +35,7 @@ namespace NorleRio
 		}
 		/// <summary>
 		/// These are command parameter names including the leading "@". They are the right-hand
-		/// side of each statement in SqlStatments.
+		/// side of each statement in SqlStatements.
 		/// </summary>
 		internal class SqlParameters
 		{
@@ -132,9 +132,9 @@ namespace NorleRio
 			{
 			}
 		}
-		internal class SqlStatments
+		internal class SqlStatements
 		{
-			public SqlStatments()
+			public SqlStatements()
 			{
 			}
 			internal class Insert

@@ -375,14 +375,14 @@ namespace NorleRio
             try
             {
                 conn.Open();
-                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatments.Select.OS_Lines_Status, conn);
+                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatements.Select.OS_Lines_Status, conn);
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.UpdateDate, SqlDbType.DateTime, 0, _Lines.Rows[0][0]));
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerOrderNumber, SqlDbType.VarChar, 20, _OrderNumber));
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode));
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.GenerationDate, SqlDbType.DateTime, 0, _Lines.Rows[0][1]));
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(_LineStatus);
-                cmd.CommandText = SqlConstants.SqlStatments.Select.OS_Lines_State;
+                cmd.CommandText = SqlConstants.SqlStatements.Select.OS_Lines_State;
                 da.Fill(_LineState);
             }
             catch (Exception ex)

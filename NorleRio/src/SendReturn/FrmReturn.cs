@@ -14,7 +14,7 @@ namespace NorleRio.SendReturn
     using System.Windows.Forms;
     using System.Xml;
     using www.gartera.com.integration.selderel;
-    using Sql = NorleRio.SqlConstants.SqlStatments;
+    using Sql = NorleRio.SqlConstants.SqlStatements;
     using Param = NorleRio.SqlConstants.SqlParameters;
 
     /// <summary>

@@ -80,7 +80,7 @@ namespace NorleRio.Setup
             try
             {
                 conn.Open();
-                new SqlDataAdapter(new SqlCommand(SqlConstants.SqlStatments.Select.All_Dealers, conn)).Fill(this._Dealers);
+                new SqlDataAdapter(new SqlCommand(SqlConstants.SqlStatements.Select.All_Dealers, conn)).Fill(this._Dealers);
             }
             catch (Exception exception)
             {
@@ -127,7 +127,7 @@ namespace NorleRio.Setup
             try
             {
                 conn.Open();
-                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatments.Update.Dealer_Info, conn);
+                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatements.Update.Dealer_Info, conn);
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, this.cboDealer.Text));
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerName, SqlDbType.VarChar, 50, this.txtDealerName.Text));
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.Address1, SqlDbType.VarChar, 50, this.txtAddress1.Text));
@@ -166,7 +166,7 @@ namespace NorleRio.Setup
             try
             {
                 conn.Open();
-                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatments.Delete.Dealer, conn);
+                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatements.Delete.Dealer, conn);
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, this.cboDealer.Text));
                 cmd.ExecuteNonQuery();
             }

@@ -135,7 +135,7 @@ namespace NorleRio.Order.OrderStatus
         /// </summary>
         private void DisplayStatus()
         {
-            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatments.Select.OS_Header_By_DealerOrderNumber, _Header,
+            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatements.Select.OS_Header_By_DealerOrderNumber, _Header,
                 DbHelper.CreateParameter(SqlConstants.SqlParameters.UpdateDate, SqlDbType.DateTime, 0, _UpdatedDate),
                 DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerOrderNumber, SqlDbType.VarChar, 20, _OrderNumber),
                 DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode));
@@ -158,11 +158,11 @@ namespace NorleRio.Order.OrderStatus
             txtChangeInd.Text = Flag(header["ChangeInd"]);
             txtAltShipPriority.Text = header["AltShipPriority"].ToString();
 
-            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatments.Select.OS_Header_Status, _HeaderStatus, OrderKey());
-            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatments.Select.OS_Header_State, _HeaderState, OrderKey());
+            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatements.Select.OS_Header_Status, _HeaderStatus, OrderKey());
+            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatements.Select.OS_Header_State, _HeaderState, OrderKey());
             FillLines(_Lines, false);
-            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatments.Select.OS_Lines_Status, _LineStatus, OrderKey());
-            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatments.Select.OS_Lines_State, _LineState, OrderKey());
+            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatements.Select.OS_Lines_Status, _LineStatus, OrderKey());
+            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatements.Select.OS_Lines_State, _LineState, OrderKey());
 
             Bind(ugHeaderStatus, _HeaderStatus);
             Bind(ugHeaderState, _HeaderState);
@@ -190,7 +190,7 @@ namespace NorleRio.Order.OrderStatus
             SqlParameter[] key = OrderKey();
             Array.Resize(ref key, key.Length + 1);
             key[key.Length - 1] = DbHelper.CreateParameter(SqlConstants.SqlParameters.Printable, SqlDbType.Bit, 0, printable);
-            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatments.Select.OS_Lines, lines, key);
+            FrmOrderStatusMenu.Lookup(SqlConstants.SqlStatements.Select.OS_Lines, lines, key);
         }
         /// <summary>
         /// The four values every OS_* row of the order is stored under.

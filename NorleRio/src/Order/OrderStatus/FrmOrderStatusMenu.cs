@@ -83,7 +83,7 @@ namespace NorleRio.Order.OrderStatus
             }
             else
             {
-                Lookup(SqlConstants.SqlStatments.Select.OS_By_OrderReferNum, _Orders,
+                Lookup(SqlConstants.SqlStatements.Select.OS_By_OrderReferNum, _Orders,
                     DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode),
                     DbHelper.CreateParameter(SqlConstants.SqlParameters.OrderReferNumber, SqlDbType.VarChar, 20, txtReferNum.Text.Trim()));
             }
@@ -105,7 +105,7 @@ namespace NorleRio.Order.OrderStatus
         }
         private void ListOrders()
         {
-            Lookup(SqlConstants.SqlStatments.Select.OS_Within_DateRange, _Orders,
+            Lookup(SqlConstants.SqlStatements.Select.OS_Within_DateRange, _Orders,
                 DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode));
         }
         /// <summary>

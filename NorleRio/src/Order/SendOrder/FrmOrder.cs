@@ -378,7 +378,7 @@ namespace NorleRio.Order.SendOrder
             try
             {
                 conn.Open();
-                SqlCommand header = new SqlCommand(SqlConstants.SqlStatments.Insert.Order_Header, conn);
+                SqlCommand header = new SqlCommand(SqlConstants.SqlStatements.Insert.Order_Header, conn);
                 header.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerOrderNumber, SqlDbType.VarChar, 20, order.OrderNumber));
                 header.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.OrderDate, SqlDbType.DateTime, 0, order.OrderDate));
                 header.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, order.DealerCode));
@@ -394,7 +394,7 @@ namespace NorleRio.Order.SendOrder
 
                 foreach (ClsPartsOrder.SendOrder.Part part in order.Parts)
                 {
-                    SqlCommand line = new SqlCommand(SqlConstants.SqlStatments.Insert.Order_Line, conn);
+                    SqlCommand line = new SqlCommand(SqlConstants.SqlStatements.Insert.Order_Line, conn);
                     line.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerOrderNumber, SqlDbType.VarChar, 20, order.OrderNumber));
                     line.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.OrderDate, SqlDbType.DateTime, 0, order.OrderDate));
                     line.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, order.DealerCode));
@@ -426,7 +426,7 @@ namespace NorleRio.Order.SendOrder
             try
             {
                 conn.Open();
-                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatments.Select.Dealer_Info, conn);
+                SqlCommand cmd = new SqlCommand(SqlConstants.SqlStatements.Select.Dealer_Info, conn);
                 cmd.Parameters.Add(DbHelper.CreateParameter(SqlConstants.SqlParameters.DealerCode, SqlDbType.VarChar, 20, ConfigManager.Settings.PartsCode));
                 new SqlDataAdapter(cmd).Fill(_Dealer);
             }
