@@ -176,7 +176,7 @@ namespace NorleRio
             _Logo = modComm.ResizeImage(100, _Logo);
 
             StringBuilder sb = null;
-            int nbrLines = 0;
+            int row = 0;
             string detailRpt = string.Empty;
             int count = 0;
             Font fnt;
@@ -236,23 +236,23 @@ namespace NorleRio
             // x carries the next unprinted row index across PrintPage calls, so each page resumes
             // where the last one stopped. Rows past the page limit are not drawn, but they keep
             // the loop running and set HasMorePages.
-            for (nbrLines = x; nbrLines <= count; nbrLines++)
+            for (row = x; row <= count; row++)
             {
                 if (detailCount < linesPerPage)
                 {
                     // Fixed-width columns in the monospace font line up under the headings built
                     // in PrintPageHeader. Each PadRight width must match the width of its heading.
-                    sb = new StringBuilder(this._PartsList.Rows[nbrLines][0].ToString().Trim().PadRight(21));
-                    sb.Append(this._PartsList.Rows[nbrLines][1].ToString().Trim().PadLeft(4).PadRight(5));
-                    sb.Append(this._PartsList.Rows[nbrLines][5].ToString().Trim().PadRight(21));
-                    sb.Append(this._PartsList.Rows[nbrLines][4].ToString().Trim().PadRight(12));
-                    sb.Append(this._PartsList.Rows[nbrLines][6].ToString().Trim().PadLeft(6).PadRight(8));
-                    sb.Append(this._PartsList.Rows[nbrLines][8].ToString().Trim().PadRight(12));
-                    sb.Append(this._PartsList.Rows[nbrLines][9].ToString().PadRight(15));
-                    sb.Append(this._PartsList.Rows[nbrLines][3].ToString().PadRight(15));
-                    sb.Append(this._PartsList.Rows[nbrLines][12].ToString().PadRight(12));
-                    sb.Append(this._PartsList.Rows[nbrLines][13].ToString().PadRight(13));
-                    sb.Append(this._PartsList.Rows[nbrLines][14].ToString());
+                    sb = new StringBuilder(this._PartsList.Rows[row][0].ToString().Trim().PadRight(21));
+                    sb.Append(this._PartsList.Rows[row][1].ToString().Trim().PadLeft(4).PadRight(5));
+                    sb.Append(this._PartsList.Rows[row][5].ToString().Trim().PadRight(21));
+                    sb.Append(this._PartsList.Rows[row][4].ToString().Trim().PadRight(12));
+                    sb.Append(this._PartsList.Rows[row][6].ToString().Trim().PadLeft(6).PadRight(8));
+                    sb.Append(this._PartsList.Rows[row][8].ToString().Trim().PadRight(12));
+                    sb.Append(this._PartsList.Rows[row][9].ToString().PadRight(15));
+                    sb.Append(this._PartsList.Rows[row][3].ToString().PadRight(15));
+                    sb.Append(this._PartsList.Rows[row][12].ToString().PadRight(12));
+                    sb.Append(this._PartsList.Rows[row][13].ToString().PadRight(13));
+                    sb.Append(this._PartsList.Rows[row][14].ToString());
 
                     e.Graphics.DrawString(sb.ToString(),
                     fnt, Brushes.Black, xPos, yPos, new StringFormat());
@@ -262,7 +262,7 @@ namespace NorleRio
                     detailCount += 1;
                     // Only rows that were actually drawn move the resume point forward. This keeps
                     // a row that did not fit for the next page.
-                    x = nbrLines + 1;
+                    x = row + 1;
                 }
                 else
                 {

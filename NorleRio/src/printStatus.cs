@@ -262,16 +262,16 @@ namespace NorleRio
         }
 
         /// <summary>
-        /// Draws row z of Lines in the header's columns (labels bold, values regular), then the
+        /// Draws the row of Lines in the header's columns (labels bold, values regular), then the
         /// line's statuses and states under their headings. Everything is indented four spaces for
         /// each level below a top line: "1,2" is a child of line "1". x moves past the line.
         /// </summary>
-        private void Print_Line_Details(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x, int z, string LineId, ref StringBuilder Indent)
+        private void Print_Line_Details(PrintPageEventArgs e, int LeftMargin, int RightMargin, int TopMargin, int BottomMargin, ref int yPos, ref int xPos, ref int x, int row, string LineId, ref StringBuilder Indent)
         {
             Font font = null;
             int FontHeight = 0;
             StringBuilder LineHeader = null;
-            DataRow Line = _Lines.Rows[z];
+            DataRow Line = _Lines.Rows[row];
 
             font = new Font(PRINT_FONT, Header_Font_Size, (FontStyle.Bold));
             if (!int.TryParse((Math.Round(font.GetHeight(e.Graphics))).ToString(), out FontHeight)) { FontHeight = 0; }
@@ -312,7 +312,7 @@ namespace NorleRio
 
             // A blank row separates one line from the next.
             yPos = yPos + FontHeight;
-            x = z + 1;
+            x = row + 1;
         }
 
         /// <summary>
