@@ -346,7 +346,7 @@ namespace NorleRio
 			Font PrintFont = null;
 			int LetterHeight = 0;
 			StringBuilder PrintStr = null;
-			StringBuilder PrintStr2 = null;
+			StringBuilder ValueStr = null;
 
 			//** Set up Header Font for the Letter Height
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -375,10 +375,10 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
-			PrintStr2.Append(_PONum.PadRight(45, ' '));
-			PrintStr2.Append(ShipToDescription);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
+			ValueStr.Append(_PONum.PadRight(45, ' '));
+			ValueStr.Append(ShipToDescription);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -388,10 +388,10 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
-			PrintStr2.Append(OrderType.PadRight(45, ' '));
-			PrintStr2.Append(ShipToName);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
+			ValueStr.Append(OrderType.PadRight(45, ' '));
+			ValueStr.Append(ShipToName);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -401,10 +401,10 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
-			PrintStr2.Append(ShipPriority.PadRight(45, ' '));
-			PrintStr2.Append(Address1);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
+			ValueStr.Append(ShipPriority.PadRight(45, ' '));
+			ValueStr.Append(Address1);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -414,10 +414,10 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
-			PrintStr2.Append(AltShipPriority.PadRight(45, ' '));
-			PrintStr2.Append(Address2);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
+			ValueStr.Append(AltShipPriority.PadRight(45, ' '));
+			ValueStr.Append(Address2);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -427,10 +427,10 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
-			PrintStr2.Append(ReferNum.PadRight(45, ' '));
-			PrintStr2.Append(Address3);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
+			ValueStr.Append(ReferNum.PadRight(45, ' '));
+			ValueStr.Append(Address3);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -442,17 +442,17 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
 
 			// The flags print as the single letters T or F and are padded like the other values so
 			// the ship-to column stays aligned.
-			if (AllowCrossShip) PrintStr2.Append("T".PadRight(45, ' '));
-			else PrintStr2.Append("F".PadRight(45, ' '));
+			if (AllowCrossShip) ValueStr.Append("T".PadRight(45, ' '));
+			else ValueStr.Append("F".PadRight(45, ' '));
 
 			// Padding City to 33 places the state value at column 109.
-			PrintStr2.Append(City.PadRight(33, ' '));
-			PrintStr2.Append(State);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr.Append(City.PadRight(33, ' '));
+			ValueStr.Append(State);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 			yPos = yPos + LetterHeight;
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);
@@ -462,11 +462,11 @@ namespace NorleRio
 			e.Graphics.DrawString(PrintStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Regular);
-			PrintStr2 = new StringBuilder(string.Empty.PadRight(31, ' '));
-			if (AllowBackOrder) PrintStr2.Append("T".PadRight(45, ' '));
-			else PrintStr2.Append("F".PadRight(45, ' '));
-			PrintStr2.Append(Zip);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			ValueStr = new StringBuilder(string.Empty.PadRight(31, ' '));
+			if (AllowBackOrder) ValueStr.Append("T".PadRight(45, ' '));
+			else ValueStr.Append("F".PadRight(45, ' '));
+			ValueStr.Append(Zip);
+			e.Graphics.DrawString(ValueStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 
 
 
@@ -521,7 +521,7 @@ namespace NorleRio
 			Font PrintFont = null;
 			string PrintStr = null;
 			int LetterHeight = 0;
-			StringBuilder PrintStr2 = null;
+			StringBuilder PageStr = null;
 
 			//** Set up FontHeight
 			PrintFont = new Font(PRINT_FONT, Header_Font_Size, FontStyle.Bold);  //"Courier New"
@@ -541,9 +541,9 @@ namespace NorleRio
 			y2 = yPos;
 			e.Graphics.DrawLine(pen, x1, y1, x2, y2);
 
-			PrintStr2 = new StringBuilder("Page No. ");
-			PrintStr2.Append(PrintStr);
-			e.Graphics.DrawString(PrintStr2.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
+			PageStr = new StringBuilder("Page No. ");
+			PageStr.Append(PrintStr);
+			e.Graphics.DrawString(PageStr.ToString(), PrintFont, Brushes.Black, xPos, yPos, new StringFormat());
 		}
 
 	}
