@@ -17,7 +17,7 @@ namespace NorleRio
         internal const string FindVERSION = "EXECUTE Select_VersionData";   
 
 
-        internal class SqlStatments
+        internal class SqlStatements
         {
             internal class Select
             {
